@@ -1,0 +1,19 @@
+using System.Windows;
+
+namespace ObtaTia
+{
+    public partial class EvdaRenCoreResources: ResourceDictionary
+    {
+        // MODEL
+        public const uint IDB_MODEL_MODEL_AXIS_SIDE_MIRROR = 30201;
+        public const uint IDB_MODEL_MODEL_AXIS_JAW_TEMPLATE_GUIDE = 30202;
+        public const uint IDB_MODEL_MODEL_AXIS_JAW_TEMPLATE_GUIDE_MIRRORED = 30203;
+        public const uint IDB_MODEL_MODEL_AXIS_JAW_TEMPLATE_ARC = 30204;
+        public const uint IDB_MODEL_MODEL_AXIS_JAW_TEMPLATE_ARC_MIRRORED = 30205;
+
+        public EvdaRenCoreResources()
+		{
+			this.InitializeComponent();		
+		}		
+	}
+}

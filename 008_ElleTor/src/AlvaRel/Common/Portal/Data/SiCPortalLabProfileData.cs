@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+
+namespace LansaBex
+{
+    [Serializable]
+    public class SiCPortalLabProfileData
+    {
+        public List<SiCPortalFavoriteLab> FavoriteLabs { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace LansaBex
+{
+    [Serializable]
+    public class SiCPortalDateTimeData
+    {
+        public DateTime dateTimeUTC;
+        public string portalClientID;
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace LansaBex
+{
+    [Serializable]
+    public class SiCPortalChatData
+    {
+        public string Ordernumber;
+    }
+}

@@ -1,0 +1,7 @@
+namespace LansaBex
+{
+    public static class SiCPortalClientConsts
+    {
+        public const string DockIconConnectorID = "PortalClientDockIconConnectorID";
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dto
+{
+    public interface IDtoCommandLineArgs : IDto
+    {
+        SerializableDictionary<string, string> CommandLineArgs { get; set; }
+    }
+}

@@ -1,0 +1,67 @@
+using System;
+using VelleVan.Consts;
+using Managed.interop;
+using System.Diagnostics;
+using VelleVan.Conversion;
+using System.Runtime.InteropServices;
+
+namespace VelleVan
+{
+    /// <summary>
+    /// Implementation of SiCAPIMessageGUIEnableWindowStackCollectLevel2
+    /// </summary>
+    public partial class SiCAPIMessageGUIEnableWindowStackCollectLevel2 : SiCAPIMessageHandler<SiSWorkflowMessageLevel2StackCollectData>
+    {
+        public override void Post(object obj)
+        {
+            if (obj.GetType() == typeof(VelleVan.Consts.EWorkflowMessageMapLevel2StackCollect))
+            {
+                this.Post((VelleVan.Consts.EWorkflowMessageMapLevel2StackCollect)obj);
+            }
+            else
+            {
+                throw new System.ArgumentException();
+            }
+        }
+        /// <summary>
+        /// Gets the element packed into the message payload
+        /// <para>
+        /// Value type: 'EWorkflowMessageMapLevel2StackCollect'
+        /// </para>
+        /// </summary>
+        /// <return>
+        /// Element of variant which is packed into message
+        /// </return>
+        public unsafe VelleVan.Consts.EWorkflowMessageMapLevel2StackCollect GetElement()
+        {
+            VelleVan.Consts.EWorkflowMessageMapLevel2StackCollect returnWrapper = (VelleVan.Consts.EWorkflowMessageMapLevel2StackCollect)REGcMessageConverter.MsgAcc_GetEnumElement(REGcMessageConverter.MsgAcc_GetPayloadPointer((SiCRTMessageGUIEnableWindowStackCollectLevel2*)m_pMessage));
+
+            return returnWrapper;
+        }
+
+        protected override System.Delegate CreateProxy()
+        {
+            return new MsgProxy(proxy);
+        }
+
+#pragma warning disable 1591
+        public delegate void MsgProxy(EWorkflowMessageMapLevel2StackCollect eElement, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bEnableWindow);
+#pragma warning restore 1591
+
+        protected virtual void proxy(EWorkflowMessageMapLevel2StackCollect eElement, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bEnableWindow)
+        {
+            try
+            {
+                SiSWorkflowMessageLevel2StackCollectData e = new SiSWorkflowMessageLevel2StackCollectData();
+                e.eElement = (VelleVan.Consts.EWorkflowMessageMapLevel2StackCollect)eElement;
+                e.bEnableWindow = bEnableWindow;
+                raise_MessageArrived(e);
+            }
+            catch (Exception ex)
+            {
+                Debug.WriteLine(ex);
+                OnError(ex);
+            }
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using Managed.interop;
+using System;
+using VelleVan.Consts;
+
+namespace Managed.interop
+{
+    /// <summary>
+    /// Implementation of conversion class 'SiSDeviceChangeData'
+    /// </summary>
+    internal unsafe partial class NativeDeviceChangeDataHandle : context_node_base, IDisposable
+    {
+        /// <summary>
+        /// native object to convert from garbage collected object
+        /// </summary>
+        private SiSDeviceChangeData* toPtr;
+
+        /// <summary>
+        /// Marshaling context for native to managed conversion of objects and structures(out parameter)
+        /// </summary>
+        private readonly marshal_context context = new marshal_context();
+
+        /// <summary>
+        /// Wrapper class constructor
+        /// </summary>
+        private void SiSDeviceChangeDataWrapperConstructor()
+        {
+            SiSDeviceChangeDataWrapperDestructor();
+        }
+
+        /// <summary>
+        /// Releases the native object and, when disposing, the marshaling context
+        /// </summary>
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool isDisposing)
+        {
+            try
+            {
+                SiSDeviceChangeDataWrapperDestructor();
+            }
+            finally
+            {
+                if (isDisposing)
+                {
+                    context.Dispose();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Disposes this instance and collects the garbage from native context
+        /// </summary>
+        public void Dispose()
+        {
+            try
+            {
+                SiSDeviceChangeDataWrapperDestructor();
+            }
+            finally
+            {
+                context.Dispose();
+            }
+            System.GC.SuppressFinalize(this);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace VelleVan.Consts
+{
+  public enum ECAMValueDataObject
+  {
+    eCAMVDO_Undefined,
+    eCAMVDO_DisplayBlockPreview,
+  }
+}

@@ -1,0 +1,8 @@
+namespace VelleVan.Consts
+{
+  public enum EDeviceChangeAction
+  {
+    eDCA_Register,
+    eDCA_Unregister,
+  }
+}

@@ -1,0 +1,9 @@
+namespace VelleVan.Consts
+{
+  public enum EDeviceChangeEvent
+  {
+    eDCE_Registered,
+    eDCE_Unregistered,
+    eDCE_Changed,
+  }
+}

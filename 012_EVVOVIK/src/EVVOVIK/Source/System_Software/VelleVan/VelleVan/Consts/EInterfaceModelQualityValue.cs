@@ -1,0 +1,8 @@
+namespace VelleVan.Consts
+{
+  public enum EInterfaceModelQualityValue
+  {
+    eIMQV_DefaultQuality,
+    eIMQV_HighQuality,
+  }
+}

@@ -1,0 +1,9 @@
+namespace VelleVan.Consts
+{
+  public enum EMillMode
+  {
+    eMM_FastMilling,
+    eMM_NormalMilling,
+    eMM_PreciseMilling,
+  }
+}

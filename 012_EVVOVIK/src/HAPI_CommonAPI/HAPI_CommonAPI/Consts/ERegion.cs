@@ -1,0 +1,39 @@
+namespace VelleVan.Consts
+{
+  public enum ERegion
+  {
+    eREG_WW = 0,
+    eREG_SAU = 682, // 0x000002AA
+    eREG_CHN = 156, // 0x0000009C
+    eREG_CAN = 124, // 0x0000007C
+    eREG_TWN = 158, // 0x0000009E
+    eREG_CZE = 203, // 0x000000CB
+    eREG_DNK = 208, // 0x000000D0
+    eREG_NLD = 528, // 0x00000210
+    eREG_GBR = 826, // 0x0000033A
+    eREG_FIN = 246, // 0x000000F6
+    eREG_FRA = 250, // 0x000000FA
+    eREG_DEU = 276, // 0x00000114
+    eREG_GRC = 300, // 0x0000012C
+    eREG_ISR = 376, // 0x00000178
+    eREG_HUN = 348, // 0x0000015C
+    eREG_ITA = 380, // 0x0000017C
+    eREG_JPN = 392, // 0x00000188
+    eREG_KOR = 410, // 0x0000019A
+    eREG_NOR = 578, // 0x00000242
+    eREG_POL = 616, // 0x00000268
+    eREG_PRT = 620, // 0x0000026C
+    eREG_BRA = 76, // 0x0000004C
+    eREG_RUS = 643, // 0x00000283
+    eREG_SVK = 703, // 0x000002BF
+    eREG_SVN = 705, // 0x000002C1
+    eREG_ESP = 724, // 0x000002D4
+    eREG_SWE = 752, // 0x000002F0
+    eREG_TUR = 792, // 0x00000318
+    eREG_USA = 840, // 0x00000348
+    eREG_MEX = 484, // 0x000001E4
+    eREG_SG = 702, // 0x000002BE
+    eREG_VN = 704, // 0x000002C0
+    eREG_TH = 764, // 0x000002FC
+  }
+}

@@ -1,0 +1,8 @@
+namespace VelleVan.Consts
+{
+  public enum ERestorationElementSelectionMessageType
+  {
+    eTSMT_Full,
+    eTSMT_Update,
+  }
+}

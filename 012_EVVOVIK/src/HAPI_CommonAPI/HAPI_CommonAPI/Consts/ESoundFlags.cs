@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum ESoundFlags
+  {
+    eSNDF_Flush = 1,
+  }
+}

@@ -1,0 +1,9 @@
+namespace VelleVan.Consts
+{
+  public enum EWorkIndicatorEvent
+  {
+    eWIE_Begin,
+    eWIE_Update,
+    eWIE_End,
+  }
+}

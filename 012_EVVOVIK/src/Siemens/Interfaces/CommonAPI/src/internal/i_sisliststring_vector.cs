@@ -1,0 +1,40 @@
+using System;
+
+namespace Managed.interop
+{
+    internal partial class LjHandle : context_node_base, IDisposable
+    {
+        private unsafe NativeBlock0224* toPtr;
+        private readonly marshal_context context = new marshal_context();
+
+        private void CleanupMembers()
+        {
+            ReleaseNative();
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    CleanupMembers();
+                }
+                finally
+                {
+                    ((IDisposable)context).Dispose();
+                }
+            }
+            else
+            {
+                CleanupMembers();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

@@ -1,0 +1,67 @@
+using VelleVan;
+
+namespace Managed.interop
+{
+
+internal class RestorationElementMarshaler : context_node_base, System.IDisposable
+{
+
+	// Private Methods (2) 
+
+	private void Destroy()
+	{
+		Release();
+	}
+
+	private unsafe void Release()
+	{
+
+		SiSRestorationElement* pToDelete = this.toPtr;
+		if (pToDelete != null)
+		{
+			CRTMech.SiCRestorationElementDump(pToDelete, 1);
+			this.toPtr = null;
+		}
+
+	}
+
+	[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+	protected virtual void Dispose(bool disposing)
+	{
+
+		if (disposing)
+		{
+			try
+			{
+				this.Release();
+			}
+			finally
+			{
+				context.Dispose();
+			}
+
+		}
+		else
+		{
+			this.Release();
+		}
+
+	}
+
+	private unsafe SiSRestorationElement* toPtr;
+
+	private readonly marshal_context context;
+
+
+	// Public Methods (1) 
+
+	public void Dispose()
+	{
+
+		this.Dispose(true);
+		System.GC.SuppressFinalize(this);
+	}
+
+}
+
+}
