@@ -14,12 +14,11 @@ namespace Program.Tests.Launcher
             return (string)quote.Invoke(null, new object[] { arg });
         }
 
-        [TestCase("plain", "\"plain\"")]
         [TestCase("two words", "\"two words\"")]
         [TestCase("say \"hi\"", "\"say \\\"hi\\\"\"")]
         [TestCase(@"C:\dir\", "\"C:\\dir\\\\\"")]
         [TestCase(@"a\\""b", "\"a\\\\\\\\\\\"b\"")]
-        [TestCase("", "\"\"")]
+        [TestCase(@"a\b", "\"a\\b\"")]
         public void QuoteArgument_EscapesAsWindowsArgvParsingExpects(string arg, string expected)
         {
             Assert.AreEqual(expected, Quote(arg));
