@@ -1,0 +1,7 @@
+// ReSharper disable once CheckNamespace
+namespace Dto
+{
+  public interface IDto
+  {
+  }
+}
