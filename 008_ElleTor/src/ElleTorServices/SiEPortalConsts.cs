@@ -18,18 +18,28 @@ namespace LansaBex
 
         DeleteOK,
         DeleteCancel,
+
+        // names the portal controller uses
+        Success = Initialized,
+        Error = ErrorUnknown,
+        RequestToClosePortalClient = DeleteRequest,
+        RestartRequest = DeleteCancel + 1,
+        ApplicationUpdate,
+        LogOffSuccessful,
     }
 
     public enum SiEPortalConfigurationMessage
     {
         None,
         ConfigurationConfirmed,
+        ConfigurationSuccessful = ConfigurationConfirmed,
     }
 
     public enum SiEPortalChatMessage
     {
         None,
         ChatConfirmed,
+        ChatSuccessful = ChatConfirmed,
     }
 
     public enum SiEPortalOrderMessage
@@ -40,6 +50,8 @@ namespace LansaBex
 
         Preview3DModel,
         LoadFile,
+        OrderSuccessful = OrderCreated,
+        OrderFailed = LoadFile + 1,
     }
 
     /// <summary>
@@ -157,6 +169,9 @@ namespace LansaBex
         StepMenuPlaceholder5,
         StepMenuPlaceholder6,
         StepMenuPlaceholder7, // 1078
+        WorkIndicator = WaitIndicator,
+        Command = StepMenuPlaceholder7 + 1,
+        toggleTag,
     }
 
     /// <summary>
@@ -167,6 +182,7 @@ namespace LansaBex
         Add,
         Update,
         Delete,
+        Clear,
     }
 
     public enum SiEPortalWorkIndicatorEvent
@@ -176,6 +192,8 @@ namespace LansaBex
         ePWIE_Update, // Update during event processing (typically repeated).
 
         ePWIE_End, // End of event processing.
+        Started = ePWIE_Begin,
+        StatusChanged = ePWIE_Update,
     }
 
     public enum SiEPortalDownloadAction
@@ -190,6 +208,7 @@ namespace LansaBex
         None,
         OrderIsBeingCreated,
         CreatingOrderEnded,
+        OrderRequest = OrderIsBeingCreated,
     }
 
     public enum SiEPortalReceiveOrderMessage
@@ -199,6 +218,9 @@ namespace LansaBex
         Preview3DModel,
         Hide3DModel,
         LoadFile,
+        InformHostToOpenLastExportFile = LoadFile,
+        ShowCaseFileIn3DPreview = Preview3DModel,
+        Request3DModelVisibility = Hide3DModel,
     }
 
     public enum SiEPortal3DModelStatus
@@ -208,6 +230,7 @@ namespace LansaBex
         Hide3DModelConfirm,
         Preview3DModelFailed,
         Hide3DModelFailed,
+        Deactivate,
     }
 
     public enum SiEPortalRequestToDestroyResponse
@@ -220,6 +243,12 @@ namespace LansaBex
         UploadingAdditionalFile,
         CreatingOrder,
         Destroyed,
+        Ready = CanBeDestroyed,
+        DownloadPendings = DownloadingCaseFile,
+        UploadPendings = UploadingCaseFile,
+        DownloadPendingsLogOutPossible = DownloadingAdditionalFile,
+        UploadPendingsLogOutPossible = UploadingAdditionalFile,
+        ShoppingCartPendings = CreatingOrder,
     }
 
     public enum SiEPortalLabProfileMessage
@@ -230,6 +259,8 @@ namespace LansaBex
         DataSelectionFailed,
         DataFromServer,
         DataFromFileSystem,
+        UpdatesPresent,
+        UpdatesMissing,
     }
 
     public enum SiEPortalUserType

@@ -46,5 +46,12 @@ namespace LansaBex
         /// The CEREC portal client for lab profile editing
         /// </summary>
         LabProfile,
+
+        // names the portal controller uses
+        CerecModule_Generic = CerecConnectOrder,
+        CerecModule_OrderEntry = CerecConfig,
+        InLabOrder = InLab,
+        DateTime = DateTimeService,
+        InLabReceiveOrder = LabProfile + 1,
     }
 }

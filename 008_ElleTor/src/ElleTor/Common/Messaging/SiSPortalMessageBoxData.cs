@@ -99,6 +99,14 @@ namespace LansaBex
             // Default Button in the Fourth place counted from left to right..
             // Standard-Button an der vierter Stelle von links nach rechts gezählt.
             eMBT_DefaultButton4 = 0x00000300,
+
+            // names the portal controller uses
+            OK = eMBT_Ok,
+            OkCancel = eMBT_OkCancel,
+            YesNo = eMBT_YesNo,
+            YesNoCancel = eMBT_YesNoCancel,
+            Error = eMBT_IconError,
+            CancelMessage = eMBT_CancelRetryContinue + 1,
         }
 
         /// <summary>
@@ -121,6 +129,12 @@ namespace LansaBex
             eMBR_Continue = 11,      // Continue Button
 
             eMBR_Timeout = 32000,        // Automatic closing
+
+            // names the portal controller uses
+            OK = eMBR_Ok,
+            Cancel = eMBR_Cancel,
+            Yes = eMBR_Yes,
+            No = eMBR_No,
         }
 
         #endregion Constants.

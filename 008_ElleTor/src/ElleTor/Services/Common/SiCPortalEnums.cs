@@ -31,6 +31,10 @@ namespace LansaBex
         CloseCase,
 
         RequestCaseInfo,
+
+        CaseClosed = CloseCase,
+
+        CaseInfoRequested = RequestCaseInfo,
     }
 
     /// <summary>
@@ -46,5 +50,9 @@ namespace LansaBex
         CaseClosed,
 
         CaseOpen,
+
+        Closed = CaseClosed,
+
+        Open = CaseOpen,
     }
 }

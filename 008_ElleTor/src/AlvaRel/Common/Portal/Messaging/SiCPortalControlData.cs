@@ -112,6 +112,15 @@ namespace LansaBex
             ePCM_SingleOrder = 5,
             ePCM_CaseInfo = 6,
             ePCM_LabProfile = 7,
+
+            // names the portal controller uses
+            None = ePCM_None,
+            InLabOrder = ePCM_CreateOrder,
+            InLabReceiveOrder = ePCM_ReceiveOrder,
+            FreeHands = ePCM_Configuration,
+            DateTime = ePCM_Service,
+            Chat = ePCM_Chat,
+            LabProfile = ePCM_LabProfile,
         }   // public enum SiEPortalClientModus
     } // public class SiCPortalControlData
 } // namespace LansaBex
