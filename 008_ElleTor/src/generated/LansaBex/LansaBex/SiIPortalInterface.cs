@@ -16,7 +16,7 @@ namespace LansaBex {
 
         Task<bool> StartAsync ( object order = null, SiCPortalUserLoginData loginData = null, object additionalInformation = null );
 
-        Task<SiEPortalRequestToDestroyResponse> RequestToDestroyAsync ( bool closeForced, bool disconnectFromServer );
+        Task<SiEPortalRequestToDestroyResponse> RequestToDestroyAsync ( bool closeForced = false, bool disconnectFromServer = false );
 
         Task<bool> AddNewOrderAsync ( object order );
         Task<bool> OpenOrderAsync ( object order );

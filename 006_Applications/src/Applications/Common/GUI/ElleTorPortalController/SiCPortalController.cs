@@ -106,7 +106,7 @@ namespace ElleTorPortalController
 
                 var clientData = getOrCreatePortalClient(controlData);
 #pragma warning disable CS4014 // Da dieser Aufruf nicht abgewartet wird, wird die Ausführung der aktuellen Methode fortgesetzt, bevor der Aufruf abgeschlossen ist
-                Task.Factory.StartNew(() => clientData.PortalClient.Initialize(controlData, envData, Guid.Empty));
+                Task.Factory.StartNew(() => clientData.PortalClient.Initialize(controlData, envData, Guid.Empty, null));
 #pragma warning restore CS4014 // Da dieser Aufruf nicht abgewartet wird, wird die Ausführung der aktuellen Methode fortgesetzt, bevor der Aufruf abgeschlossen ist
             }
             catch (Exception ex)
@@ -279,7 +279,7 @@ namespace ElleTorPortalController
                     }
                     SiCPortalLogger.Instance.Debug("Load Assembly");
                     var loadState = AssemblyController.LoadAssembly();
-                    if (loadState == SiCPortalAssemblyManager.LoadAssemblyStates.Success)
+                    if (loadState == SiCPortalAssemblyManager.LoadAssemblyStates.Successful)
                     {
                         SiCPortalLogger.Instance.Debug("Load Assembly successful");
 
@@ -1587,7 +1587,7 @@ namespace ElleTorPortalController
                 return GetPortalConfigInt(scope, key, defaultValue);
             }
             SiCPortalLogger.Instance.LeaveCall("Start GetConfigInt " + key);
-            return SiCPortalRegistryHelper.GetConfigInt(scope, portalClientAssemblyFolder, key, defaultValue);
+            return SiCPortalRegistryHelper.GetConfigInt((SiCPortalRegistryHelper.SiERegistryScope)scope, portalClientAssemblyFolder, key, defaultValue);
         }
 
         public event Action<SiEPortalConfigScope, string, int> SetPortalConfigInt;
@@ -1601,7 +1601,7 @@ namespace ElleTorPortalController
             }
             else
             {
-                SiCPortalRegistryHelper.SetConfigInt(scope, portalClientAssemblyFolder, key, defaultValue);
+                SiCPortalRegistryHelper.SetConfigInt((SiCPortalRegistryHelper.SiERegistryScope)scope, portalClientAssemblyFolder, key, defaultValue);
             }
             SiCPortalLogger.Instance.LeaveCall("Start SetConfigInt " + key);
         }
@@ -1617,7 +1617,7 @@ namespace ElleTorPortalController
                 return GetPortalConfigString(scope, key, defaultValue);
             }
             SiCPortalLogger.Instance.LeaveCall("Start GetConfigString " + key);
-            return SiCPortalRegistryHelper.GetConfigString(scope, portalClientAssemblyFolder, key, defaultValue);
+            return SiCPortalRegistryHelper.GetConfigString((SiCPortalRegistryHelper.SiERegistryScope)scope, portalClientAssemblyFolder, key, defaultValue);
         }
 
         public event Action<SiEPortalConfigScope, string, string> SetPortalConfigString;
@@ -1631,7 +1631,7 @@ namespace ElleTorPortalController
             }
             else
             {
-                SiCPortalRegistryHelper.SetConfigString(scope, portalClientAssemblyFolder, key, defaultValue);
+                SiCPortalRegistryHelper.SetConfigString((SiCPortalRegistryHelper.SiERegistryScope)scope, portalClientAssemblyFolder, key, defaultValue);
             }
             SiCPortalLogger.Instance.LeaveCall("Start setConfigString " + key);
         }
@@ -1647,7 +1647,7 @@ namespace ElleTorPortalController
                 return GetPortalConfigBool(scope, key, defaultValue);
             }
             SiCPortalLogger.Instance.LeaveCall("Start GetConfigBool " + key);
-            return SiCPortalRegistryHelper.GetConfigBool(scope, portalClientAssemblyFolder, key, defaultValue);
+            return SiCPortalRegistryHelper.GetConfigBool((SiCPortalRegistryHelper.SiERegistryScope)scope, portalClientAssemblyFolder, key, defaultValue);
         }
 
         public event Action<SiEPortalConfigScope, string, bool> SetPortalConfigBool;
@@ -1661,7 +1661,7 @@ namespace ElleTorPortalController
             }
             else
             {
-                SiCPortalRegistryHelper.SetConfigBool(scope, portalClientAssemblyFolder, key, defaultValue);
+                SiCPortalRegistryHelper.SetConfigBool((SiCPortalRegistryHelper.SiERegistryScope)scope, portalClientAssemblyFolder, key, defaultValue);
             }
             SiCPortalLogger.Instance.LeaveCall("Start SetConfigBool " + key);
         }
