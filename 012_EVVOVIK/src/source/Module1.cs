@@ -555,7 +555,7 @@ internal partial class Module1
                 {
                     NativeBlock8_19* hpMem = (NativeBlock8_19*)malloc(4294967176uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4277648880u;
                     num--;
                 }
@@ -567,7 +567,7 @@ internal partial class Module1
             }
             NativeBlock8_19* hpMem2 = (NativeBlock8_19*)malloc(uiElementCount * 248uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -585,7 +585,7 @@ internal partial class Module1
                 {
                     NativeBlock8_20* hpMem = (NativeBlock8_20*)malloc(4294967048uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4279628128u;
                     num--;
                 }
@@ -597,7 +597,7 @@ internal partial class Module1
             }
             NativeBlock8_20* hpMem2 = (NativeBlock8_20*)malloc(uiElementCount * 280uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -615,7 +615,7 @@ internal partial class Module1
                 {
                     NativeBlock8_21* hpMem = (NativeBlock8_21*)malloc(4294967048uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4280054216u;
                     num--;
                 }
@@ -627,7 +627,7 @@ internal partial class Module1
             }
             NativeBlock8_21* hpMem2 = (NativeBlock8_21*)malloc(uiElementCount * 288uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -645,7 +645,7 @@ internal partial class Module1
                 {
                     NativeBlock8_11* hpMem = (NativeBlock8_11*)malloc(4294967240uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4272597675u;
                     num--;
                 }
@@ -657,7 +657,7 @@ internal partial class Module1
             }
             NativeBlock8_11* hpMem2 = (NativeBlock8_11*)malloc(uiElementCount * 192uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -675,7 +675,7 @@ internal partial class Module1
                 {
                     NativeBlock8_39* hpMem = (NativeBlock8_39*)malloc(4294967256uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4246160850u;
                     num--;
                 }
@@ -687,7 +687,7 @@ internal partial class Module1
             }
             NativeBlock8_39* hpMem2 = (NativeBlock8_39*)malloc(uiElementCount * 88uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -705,7 +705,7 @@ internal partial class Module1
                 {
                     NativeBlock8_28* hpMem = (NativeBlock8_28*)malloc(4294967168uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4283544511u;
                     num--;
                 }
@@ -717,7 +717,7 @@ internal partial class Module1
             }
             NativeBlock8_28* hpMem2 = (NativeBlock8_28*)malloc(uiElementCount * 376uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -735,7 +735,7 @@ internal partial class Module1
                 {
                     NativeBlock8_25* hpMem = (NativeBlock8_25*)malloc(4294967144uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4281872884u;
                     num--;
                 }
@@ -747,7 +747,7 @@ internal partial class Module1
             }
             NativeBlock8_25* hpMem2 = (NativeBlock8_25*)malloc(uiElementCount * 328uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -765,7 +765,7 @@ internal partial class Module1
                 {
                     NativeBlock8_16* hpMem = (NativeBlock8_16*)malloc(4294967288uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4276454506u;
                     num--;
                 }
@@ -777,7 +777,7 @@ internal partial class Module1
             }
             NativeBlock8_16* hpMem2 = (NativeBlock8_16*)malloc(uiElementCount * 232uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -795,7 +795,7 @@ internal partial class Module1
                 {
                     NativeBlock8_18* hpMem = (NativeBlock8_18*)malloc(4294967288uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4277071599u;
                     num--;
                 }
@@ -807,7 +807,7 @@ internal partial class Module1
             }
             NativeBlock8_18* hpMem2 = (NativeBlock8_18*)malloc(uiElementCount * 240uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -825,7 +825,7 @@ internal partial class Module1
                 {
                     NativeBlock8_08* hpMem = (NativeBlock8_08*)malloc(4294967184uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4266710933u;
                     num--;
                 }
@@ -837,7 +837,7 @@ internal partial class Module1
             }
             NativeBlock8_08* hpMem2 = (NativeBlock8_08*)malloc(uiElementCount * 152uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -855,7 +855,7 @@ internal partial class Module1
                 {
                     NativeBlock8_09* hpMem = (NativeBlock8_09*)malloc(4294967208uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4268123751u;
                     num--;
                 }
@@ -867,7 +867,7 @@ internal partial class Module1
             }
             NativeBlock8_09* hpMem2 = (NativeBlock8_09*)malloc(uiElementCount * 160uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -885,7 +885,7 @@ internal partial class Module1
                 {
                     NativeBlock8_24* hpMem = (NativeBlock8_24*)malloc(4294967048uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4281545524u;
                     num--;
                 }
@@ -897,7 +897,7 @@ internal partial class Module1
             }
             NativeBlock8_24* hpMem2 = (NativeBlock8_24*)malloc(uiElementCount * 320uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -915,7 +915,7 @@ internal partial class Module1
                 {
                     NativeBlock8_12* hpMem = (NativeBlock8_12*)malloc(4294967208uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4273492460u;
                     num--;
                 }
@@ -927,7 +927,7 @@ internal partial class Module1
             }
             NativeBlock8_12* hpMem2 = (NativeBlock8_12*)malloc(uiElementCount * 200uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -945,7 +945,7 @@ internal partial class Module1
                 {
                     NativeBlock8_14* hpMem = (NativeBlock8_14*)malloc(4294967120uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4275083189u;
                     num--;
                 }
@@ -957,7 +957,7 @@ internal partial class Module1
             }
             NativeBlock8_14* hpMem2 = (NativeBlock8_14*)malloc(uiElementCount * 216uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -975,7 +975,7 @@ internal partial class Module1
                 {
                     NativeBlock8_10* hpMem = (NativeBlock8_10*)malloc(4294967200uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4271625083u;
                     num--;
                 }
@@ -987,7 +987,7 @@ internal partial class Module1
             }
             NativeBlock8_10* hpMem2 = (NativeBlock8_10*)malloc(uiElementCount * 184uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -1005,7 +1005,7 @@ internal partial class Module1
                 {
                     NativeBlock8_26* hpMem = (NativeBlock8_26*)malloc(4294967288uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4282481926u;
                     num--;
                 }
@@ -1017,7 +1017,7 @@ internal partial class Module1
             }
             NativeBlock8_26* hpMem2 = (NativeBlock8_26*)malloc(uiElementCount * 344uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -1035,7 +1035,7 @@ internal partial class Module1
                 {
                     NativeBlock8_32* hpMem = (NativeBlock8_32*)malloc(4294966840uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4285867790u;
                     num--;
                 }
@@ -1047,7 +1047,7 @@ internal partial class Module1
             }
             NativeBlock8_32* hpMem2 = (NativeBlock8_32*)malloc(uiElementCount * 472uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -1065,7 +1065,7 @@ internal partial class Module1
                 {
                     NativeBlock8_36* hpMem = (NativeBlock8_36*)malloc(4294966808uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4287809018u;
                     num--;
                 }
@@ -1077,7 +1077,7 @@ internal partial class Module1
             }
             NativeBlock8_36* hpMem2 = (NativeBlock8_36*)malloc(uiElementCount * 600uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -1095,7 +1095,7 @@ internal partial class Module1
                 {
                     NativeBlock8_15* hpMem = (NativeBlock8_15*)malloc(4294967272uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4275793335u;
                     num--;
                 }
@@ -1107,7 +1107,7 @@ internal partial class Module1
             }
             NativeBlock8_15* hpMem2 = (NativeBlock8_15*)malloc(uiElementCount * 224uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -1125,7 +1125,7 @@ internal partial class Module1
                 {
                     NativeBlock8_22* hpMem = (NativeBlock8_22*)malloc(4294967048uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4281201376u;
                     num--;
                 }
@@ -1137,7 +1137,7 @@ internal partial class Module1
             }
             NativeBlock8_22* hpMem2 = (NativeBlock8_22*)malloc(uiElementCount * 312uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -1155,7 +1155,7 @@ internal partial class Module1
                 {
                     NativeBlock8_30* hpMem = (NativeBlock8_30*)malloc(4294966944uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4284837657u;
                     num--;
                 }
@@ -1167,7 +1167,7 @@ internal partial class Module1
             }
             NativeBlock8_30* hpMem2 = (NativeBlock8_30*)malloc(uiElementCount * 424uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -1185,7 +1185,7 @@ internal partial class Module1
                 {
                     NativeBlock8_06* hpMem = (NativeBlock8_06*)malloc(4294966104uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4291968018u;
                     num--;
                 }
@@ -1197,7 +1197,7 @@ internal partial class Module1
             }
             NativeBlock8_06* hpMem2 = (NativeBlock8_06*)malloc(uiElementCount * 1432uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -1215,7 +1215,7 @@ internal partial class Module1
                 {
                     NativeBlock8_34* hpMem = (NativeBlock8_34*)malloc(4294967048uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4287072136u;
                     num--;
                 }
@@ -1227,7 +1227,7 @@ internal partial class Module1
             }
             NativeBlock8_34* hpMem2 = (NativeBlock8_34*)malloc(uiElementCount * 544uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -1245,7 +1245,7 @@ internal partial class Module1
                 {
                     NativeBlock8_37* hpMem = (NativeBlock8_37*)malloc(4294966824uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4289489022u;
                     num--;
                 }
@@ -1257,7 +1257,7 @@ internal partial class Module1
             }
             NativeBlock8_37* hpMem2 = (NativeBlock8_37*)malloc(uiElementCount * 784uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
@@ -1345,7 +1345,7 @@ internal partial class Module1
                 {
                     NativeBlock8_29* hpMem = (NativeBlock8_29*)malloc(4294967288uL);
                     *(long*)hpMem = *(long*)rpHead;
-                    *(long*)rpHead = hpMem;
+                    *(long*)rpHead = (long)hpMem;
                     uiElementCount += 4187593114u;
                     num--;
                 }
@@ -1357,7 +1357,7 @@ internal partial class Module1
             }
             NativeBlock8_29* hpMem2 = (NativeBlock8_29*)malloc(uiElementCount * 40uL + 8uL);
             *(long*)hpMem2 = *(long*)rpHead;
-            *(long*)rpHead = hpMem2;
+            *(long*)rpHead = (long)hpMem2;
         }
         while (false);
     }
