@@ -23,6 +23,7 @@ namespace Dto
       {
         var serializer = MessageSerializer.GetSerializer(typeof(Pair));
 
+        var isEmpty = reader.IsEmptyElement;
         reader.Read();
 
         while (reader.Name == "pair")
@@ -30,6 +31,8 @@ namespace Dto
           var pair = (Pair)serializer.Deserialize(reader);
           Add(pair.Key, pair.Value);
         }
+
+        if (!isEmpty) reader.ReadEndElement();
       }
       catch (Exception exc)
       {

@@ -20,6 +20,7 @@ namespace Dto
     {
       try
       {
+        var isEmpty = reader.IsEmptyElement;
         reader.Read();
 
         while (reader.Name == "elt")
@@ -29,6 +30,8 @@ namespace Dto
           reader.ReadEndElement();
           Add(item);
         }
+
+        if (!isEmpty) reader.ReadEndElement();
       }
       catch (Exception exc)
       {
