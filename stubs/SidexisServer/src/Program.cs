@@ -1,5 +1,5 @@
 // Stand-in for the Sidexis server program: runs SidexisServerHost until the process is stopped.
-// Usage: SidexisServer.exe [port]   (port also from SIDEXIS_SERVER_PORT; default 8734)
+// Usage: SidexisServer.exe [port]   (port also from SIDEXIS_PORT; default 8734)
 using System;
 using System.Threading;
 

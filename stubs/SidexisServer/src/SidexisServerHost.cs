@@ -21,7 +21,7 @@ namespace SidexisServer
 {
     public class SidexisServerHost : IDisposable
     {
-        public const string PortVariable = "SIDEXIS_SERVER_PORT";
+        public const string PortVariable = "SIDEXIS_PORT";
         public const int DefaultPort = 8734;
         public const string DateTimePrefix = "http://localhost:8733/PatientData/";
         private const string Api = "/sironaserver/api";
