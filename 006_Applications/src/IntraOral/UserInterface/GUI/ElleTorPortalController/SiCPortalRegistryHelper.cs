@@ -117,7 +117,7 @@ namespace ElleTorPortalController
             }
             catch (Exception)
             {
-                MessageBox.Show("Registry: GetValue " + name + " failed.");
+                showFailure("Registry: GetValue " + name + " failed.");
             }
             return result;
         }
@@ -132,8 +132,14 @@ namespace ElleTorPortalController
             }
             catch(Exception)
             {
-                MessageBox.Show("Registry: SetValue " + name + " failed.");
+                showFailure("Registry: SetValue " + name + " failed.");
             }
+        }
+
+        // the message box is shown from its own method, so that GetValue and SetValue run where WPF is missing
+        private static void showFailure(string text)
+        {
+            MessageBox.Show(text);
         }
 
         /// <summary>
