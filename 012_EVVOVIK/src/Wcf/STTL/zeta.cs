@@ -130,13 +130,22 @@ namespace VelleVan
 
         }
 
-        public virtual bool Register()
+        public virtual unsafe bool Register()
         {
-            return false;
+            if (m_pCallback == null && GetLuaCallbackCDeclPointer() != IntPtr.Zero)
+            {
+                m_pCallback = SiCRTLua.RegisterGlueFunction(m_name, m_help, m_FunctionPointerCDecl);
+            }
+            return m_pCallback != null;
         }
 
-        public virtual void Unregister()
+        public virtual unsafe void Unregister()
         {
+            if (m_pCallback != null)
+            {
+                SiCRTLua.UnregisterGlueFunction(m_pCallback);
+                m_pCallback = null;
+            }
         }
 
         public string FunctionName
