@@ -4,7 +4,7 @@ using NUnit.Framework;
 namespace Evvovik.PortalClient.SiControls_CompatibilityTests
 {
     [TestFixture]
-    public class SiControls_CompatibilityTests
+    public partial class SiControls_CompatibilityTests
     {
         [Test]
         public void SiControls_CustomControls_SiEConnectorDirection_CheckEnumMembers()
