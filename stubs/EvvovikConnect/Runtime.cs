@@ -1,0 +1,12 @@
+using System;
+
+namespace EvvovikConnect
+{
+    static partial class Host
+    {
+        static void ExecuteRuntimeCommand(string command, string line)
+        {
+            throw new FormatException("unknown command: " + command);
+        }
+    }
+}
