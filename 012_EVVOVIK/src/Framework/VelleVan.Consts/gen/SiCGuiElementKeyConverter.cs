@@ -76,7 +76,7 @@ namespace VelleVan.Consts
                     {
                         ConstructorInfo ci = cis[i];
 
-                        if (ci.GetParameters().Length == 3)
+                        if (ci.GetParameters().Length == 3 && ci.GetParameters()[2].ParameterType == typeof(string))
                         {
                             object[] constructorParams = new object[3];
                             constructorParams[0] = ct1.GetTargetInt();

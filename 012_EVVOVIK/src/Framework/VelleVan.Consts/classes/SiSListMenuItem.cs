@@ -1,0 +1,10 @@
+using System;
+
+namespace VelleVan.Consts
+{
+  [Serializable]
+  public partial class SiSListMenuItem
+  {
+    public SiEListMenuItemFunction eMenuItemFunction;
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEConfigOptions
+  {
+    eCO_OdontogramUSA = 0,
+  }
+}

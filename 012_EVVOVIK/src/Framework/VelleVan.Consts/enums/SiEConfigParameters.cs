@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEConfigParameters
+  {
+    eCP_Unknown = 0,
+  }
+}

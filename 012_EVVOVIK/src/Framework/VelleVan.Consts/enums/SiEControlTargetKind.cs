@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEControlTargetKind
+  {
+    eCTK_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEDMUMagazineInputMode
+  {
+    eDMIM_Unknown = 0,
+  }
+}

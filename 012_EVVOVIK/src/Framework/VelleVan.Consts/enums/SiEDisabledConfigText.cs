@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEDisabledConfigText
+  {
+    eDCT_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEDisabledToolTip
+  {
+    eDTT_Ignore = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEDisplayType
+  {
+    eDT_Unknown = 0,
+  }
+}

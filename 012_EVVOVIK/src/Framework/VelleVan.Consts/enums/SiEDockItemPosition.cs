@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEDockItemPosition
+  {
+    eDIP_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEDragDropAction
+  {
+    eDDA_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEDragDropEffect
+  {
+    eDDE_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEElementMilledState
+  {
+    eEMS_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEFeaturePoint
+  {
+    eFP_Unknown = 0,
+  }
+}

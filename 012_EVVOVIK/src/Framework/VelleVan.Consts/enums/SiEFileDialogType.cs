@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEFileDialogType
+  {
+    eFDT_Unknown = 0,
+  }
+}

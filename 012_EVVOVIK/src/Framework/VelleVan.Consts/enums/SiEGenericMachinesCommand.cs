@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEGenericMachinesCommand
+  {
+    eGMC_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEGroupMode
+  {
+    eGM_Ignore = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEInterfaceModelGenBaseplate
+  {
+    eIMGB_Unknown = 0,
+  }
+}

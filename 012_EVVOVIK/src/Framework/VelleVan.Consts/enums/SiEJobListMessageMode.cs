@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEJobListMessageMode
+  {
+    eJLMM_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiELegendFunction
+  {
+    eLF_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiELegendTargetType
+  {
+    eLTT_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEListControlType
+  {
+    eLCT_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEListType
+  {
+    eLST_Unknown = 0,
+  }
+}

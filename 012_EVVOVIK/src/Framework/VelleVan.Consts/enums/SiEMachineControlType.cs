@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEMachineControlType
+  {
+    eMCT_Unknown = 0,
+  }
+}

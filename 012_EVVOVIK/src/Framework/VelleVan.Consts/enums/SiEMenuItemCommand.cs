@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEMenuItemCommand
+  {
+    eMIC_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEMenuItemFunction
+  {
+    eMIF_None = 0,
+  }
+}

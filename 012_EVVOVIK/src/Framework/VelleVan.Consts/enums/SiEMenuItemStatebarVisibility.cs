@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEMenuItemStatebarVisibility
+  {
+    eMISV_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEMenuTarget
+  {
+    eMT_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEMenuTargetKind
+  {
+    eMTK_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEModelAnalysisItemType
+  {
+    eMAIT_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEMultiBlockAdapterItemState
+  {
+    eMBAIS_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEMultiBlockAdapterPosition
+  {
+    eMBAP_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEMultiBlockAdapterType
+  {
+    eMBAT_Unknown = 0,
+  }
+}

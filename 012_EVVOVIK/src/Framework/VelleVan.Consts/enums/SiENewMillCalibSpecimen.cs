@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiENewMillCalibSpecimen
+  {
+    eNMCS_Ignore = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiENewMillChangeResponseAction
+  {
+    eNMCRA_None = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiENewMillContextTargetKind
+  {
+    eNMCTK_MillDevice = 0,
+  }
+}

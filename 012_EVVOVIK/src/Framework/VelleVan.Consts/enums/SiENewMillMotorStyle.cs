@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiENewMillMotorStyle
+  {
+    eNMMS_Ignore = 0,
+  }
+}

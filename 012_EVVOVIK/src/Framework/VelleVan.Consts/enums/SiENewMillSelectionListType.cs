@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiENewMillSelectionListType
+  {
+    eNMSLT_Ignore = 0,
+  }
+}

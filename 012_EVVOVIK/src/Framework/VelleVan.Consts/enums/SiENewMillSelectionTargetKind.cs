@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiENewMillSelectionTargetKind
+  {
+    eNMSTK_None = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEOrthoExportItemFunction
+  {
+    eOEIF_Unknown = 0,
+  }
+}

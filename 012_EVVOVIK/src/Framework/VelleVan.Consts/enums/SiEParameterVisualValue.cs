@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEParameterVisualValue
+  {
+    ePVV_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEPixelFormat
+  {
+    ePF_Unknown = 0,
+  }
+}

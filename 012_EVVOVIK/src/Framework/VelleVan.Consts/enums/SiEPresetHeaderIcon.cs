@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEPresetHeaderIcon
+  {
+    ePHI_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEProductType
+  {
+    ePT_Unknown = 0,
+  }
+}

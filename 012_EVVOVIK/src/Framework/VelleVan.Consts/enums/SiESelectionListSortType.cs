@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiESelectionListSortType
+  {
+    eSLST_Unknown = 0,
+  }
+}

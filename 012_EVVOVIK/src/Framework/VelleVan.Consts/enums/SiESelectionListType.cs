@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiESelectionListType
+  {
+    eSLT_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiESelectionTarget
+  {
+    eST_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiESelectionTargetKind
+  {
+    eST_Unknown = 0,
+  }
+}

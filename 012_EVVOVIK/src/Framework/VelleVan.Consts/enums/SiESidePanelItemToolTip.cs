@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiESidePanelItemToolTip
+  {
+    eSPITT_Ignore = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEStackDisplayType
+  {
+    eSDT_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEStackExport
+  {
+    eSE_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEStackType
+  {
+    eSTT_Unknown = 0,
+  }
+}

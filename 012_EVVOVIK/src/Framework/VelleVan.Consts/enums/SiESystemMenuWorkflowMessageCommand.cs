@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiESystemMenuWorkflowMessageCommand
+  {
+    eSMWMC_Unknown = 0,
+  }
+}

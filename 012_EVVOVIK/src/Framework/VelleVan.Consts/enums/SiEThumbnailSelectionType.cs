@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEThumbnailSelectionType
+  {
+    eTST_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEToothSelectorMessageMode
+  {
+    eTSMM_Ignore = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEToothState
+  {
+    eTS_Unknown = 0,
+  }
+}

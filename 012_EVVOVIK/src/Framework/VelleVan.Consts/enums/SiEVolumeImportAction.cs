@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum SiEVolumeImportAction
+  {
+    eVIA_Unknown = 0,
+  }
+}

@@ -1,0 +1,7 @@
+namespace VelleVan.Consts
+{
+  public enum eUIValue
+  {
+    eUIV_Undefined = 0,
+  }
+}
