@@ -507,12 +507,6 @@ namespace VelleVan
 {
   #region public objects
 
-  public interface SiILuaGlue
-  {
-    void RegisterLuaFunctions( System.ComponentModel.ISynchronizeInvoke synchronizeInvoke );
-
-    void UnregisterLuaFunctions();
-  }
 
   #endregion public objects
 }
