@@ -9,6 +9,13 @@ namespace VelleVan
         {
         }
 
+        protected Consts.ESCENETYPES m_eSceneType;
+
+        public SiCAPISceneBase(Consts.ESCENETYPES eSceneType)
+        {
+            m_eSceneType = eSceneType;
+        }
+
         private void InternalDispose()
         {
         }

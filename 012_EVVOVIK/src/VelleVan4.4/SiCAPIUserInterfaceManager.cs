@@ -28,7 +28,7 @@ namespace VelleVan
 
         /// <summary>callback delegate</summary>
         /// <param name="rData"></param>
-        public delegate void Delegate(SiSUserNotificationData rData);
+        public delegate void Delegate(Consts.SiSUserNotificationData rData);
 
 
         /// <summary>proxy callback delegate</summary>
@@ -58,7 +58,7 @@ namespace VelleVan
 
         /// <summary>callback delegate</summary>
         /// <param name="rData"></param>
-        public delegate void Delegate(SiSSystemInformationManagerData rData);
+        public delegate void Delegate(Consts.SiSSystemInformationManagerData rData);
 
 
         /// <summary>proxy callback delegate</summary>
