@@ -5,6 +5,13 @@ using System.Reflection;
 
 namespace VelleVan
 {
+    public interface SiILuaGlue
+    {
+        void RegisterLuaFunctions(ISynchronizeInvoke synchronizeInvoke);
+
+        void UnregisterLuaFunctions();
+    };
+
     public abstract class SiCLuaGlueBase : SiILuaGlue
     {
         private List<SiCAPILuaHandler> handlerList;
