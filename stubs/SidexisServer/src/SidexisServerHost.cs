@@ -28,8 +28,8 @@ namespace SidexisServer
         private const string Tenant = Api + "/tenants/default";
 
         private readonly HttpListener _listener = new HttpListener();
+        private readonly HttpListener _dateTimeListener = new HttpListener();
         private readonly List<Patient> _patients = new List<Patient>();
-        private Thread _thread;
         private int _nextId = 1;
 
         public SidexisServerHost(int port, string pdataRoot = null)
@@ -37,7 +37,7 @@ namespace SidexisServer
             Port = port;
             PdataRoot = pdataRoot ?? Path.Combine(Path.GetTempPath(), "PDATA");
             _listener.Prefixes.Add($"http://127.0.0.1:{port}/");
-            _listener.Prefixes.Add(DateTimePrefix);
+            _dateTimeListener.Prefixes.Add(DateTimePrefix);
         }
 
         public int Port { get; }
@@ -53,30 +53,42 @@ namespace SidexisServer
         public void Start()
         {
             _listener.Start();
-            _thread = new Thread(Serve) { IsBackground = true, Name = "SidexisServer" };
-            _thread.Start();
+            new Thread(() => Serve(_listener)) { IsBackground = true, Name = "SidexisServer" }.Start();
+            try
+            {
+                _dateTimeListener.Start();
+                new Thread(() => Serve(_dateTimeListener)) { IsBackground = true, Name = "SidexisServer DateTime" }.Start();
+            }
+            catch (Exception ex)
+            {
+                // another server stand-in already serves the fixed DateTime address
+                Console.WriteLine("{0}DateTime not served here: {1}", DateTimePrefix, ex.Message);
+            }
         }
 
         public void Stop()
         {
             if (_listener.IsListening)
                 _listener.Stop();
+            if (_dateTimeListener.IsListening)
+                _dateTimeListener.Stop();
         }
 
         public void Dispose()
         {
             Stop();
             _listener.Close();
+            _dateTimeListener.Close();
         }
 
-        private void Serve()
+        private void Serve(HttpListener listener)
         {
-            while (_listener.IsListening)
+            while (listener.IsListening)
             {
                 HttpListenerContext context;
                 try
                 {
-                    context = _listener.GetContext();
+                    context = listener.GetContext();
                 }
                 catch (Exception)
                 {
