@@ -1,4 +1,6 @@
+using System.ComponentModel;
 using System.Windows;
+using galralix.cadcam.setuplauncher.Viewmodels;
 
 namespace galralix.cadcam.setuplauncher
 {
@@ -10,6 +12,16 @@ namespace galralix.cadcam.setuplauncher
     public UpdateWindow()
     {
       InitializeComponent();
+    }
+
+    private void Window_Loaded(object sender, RoutedEventArgs e)
+    {
+      (DataContext as UpdateViewModel)?.LoadedCommand.Execute(null);
+    }
+
+    private void Window_Closing(object sender, CancelEventArgs e)
+    {
+      (DataContext as UpdateViewModel)?.ClosingCommand.Execute(e);
     }
   }
 }

@@ -1,6 +1,6 @@
 using galralix.cadcam.setuplauncher.Viewmodels;
 using GalaSoft.MvvmLight.Ioc;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -184,7 +184,7 @@ namespace galralix.cadcam.setuplauncher
           product = Product.CERECPremiumCAM;
           break;
         case "MYCROWNDESIGN":
-          product = Product.Fona;
+          product = Product.Calronor;
           break;
         case "INLAB":
           product = Product.inLab;

@@ -3,11 +3,11 @@ using System;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using System.Windows.Input;
-using galralix.cadcam.setuplauncher.Resources;
 #endregion
 
 namespace galralix.cadcam.setuplauncher.Viewmodels
 {
+    using galralix.cadcam.setuplauncher.Resources;
 
     /// <summary>
     /// This classis the ViewModel for showing informations to the user.

@@ -10,12 +10,12 @@ using System.Windows.Input;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using NLog;
-using galralix.cadcam.setuplauncher.Resources;
 using galralix.cadcam.setuplauncher.Services;
 #endregion
 
 namespace galralix.cadcam.setuplauncher.Viewmodels
 {
+    using galralix.cadcam.setuplauncher.Resources;
     internal class UpdateViewModel : ViewModelBase
     {
 
