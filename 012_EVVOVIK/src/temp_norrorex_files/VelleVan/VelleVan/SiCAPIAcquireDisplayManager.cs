@@ -250,8 +250,10 @@ namespace VelleVan.Acquire
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public bool GetDisplays(SiEDisplayTarget target, [Out] SiIAPIAcquireDisplay clrAcquireDisplay, [Out] SiIAPIImageDisplay clrImageDisplay)
+        public bool GetDisplays(SiEDisplayTarget target, [Out] out SiIAPIAcquireDisplay clrAcquireDisplay, [Out] out SiIAPIImageDisplay clrImageDisplay)
         {
+            clrAcquireDisplay = null;
+            clrImageDisplay = null;
             if (null == m_items)
             {
                 return false;
