@@ -4,6 +4,7 @@ namespace VelleVan.Consts
   {
     public SiCGuiElementKey()
     {
+      this.Init(0, 0, "");
     }
 
     public SiCGuiElementKey(TTarget eTarget, TTargetKind eTargetKind, uint uiTargetID)
