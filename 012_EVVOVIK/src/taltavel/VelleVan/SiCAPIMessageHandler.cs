@@ -67,6 +67,33 @@ namespace VelleVan
     {
       return messageArrived;
     }
+
+    // hands the proxy's function pointer to the RT under the message name; the RT message buffer is allocated here
+    protected override unsafe bool RegisterProxyCallback()
+    {
+      if (m_pMessage == null)
+        m_pMessage = SiCRTMessageBus.NewMessage();
+      return SiCRTMessageBus.Register(SiCRTMessageBus.NameOf(GetType()), _ipProxy, typeof(TData));
+    }
+
+    protected override void UnregisterProxyCallback()
+    {
+      SiCRTMessageBus.Unregister(SiCRTMessageBus.NameOf(GetType()), _ipProxy);
+    }
+
+    // asynchronously post a typed message to the RT
+    public virtual unsafe void Post(TData data)
+    {
+      m_pMessage = SiCRTMessageBus.Build(m_pMessage, data);
+      Post();
+    }
+
+    // synchronously send a typed message to the RT
+    public virtual unsafe void Send(TData data)
+    {
+      m_pMessage = SiCRTMessageBus.Build(m_pMessage, data);
+      Send();
+    }
     public delegate void MsgDelegate(TData data);
     #region inner
     private MsgDelegate messageArrived;

@@ -3,7 +3,7 @@ using VelleVan.Consts;
 
 namespace VelleVan
 {
-    public class SiCAPIMessageGUISelectionListLevel2 : SiCAPIMessageHandler<SiSMessageGUISelectionListData>
+    public class SiCAPIMessageGUISelectionListLevel2 : SiCAPIMessageHandler<Consts.SiSMessageGUISelectionListData>
     {
         #region Types
 
@@ -15,9 +15,9 @@ namespace VelleVan
 
         public override void Post(object obj)
         {
-            if (obj.GetType() == typeof(SiSMessageGUISelectionListData))
+            if (obj.GetType() == typeof(Consts.SiSMessageGUISelectionListData))
             {
-                Post((SiSMessageGUISelectionListData)obj);
+                Post((Consts.SiSMessageGUISelectionListData)obj);
             }
             else
             {
@@ -38,7 +38,7 @@ namespace VelleVan
                 rMessage->ConvertTo((SiCRTMessageGUISelectionListLevel2*)m_pMessage, rMessage);
 
                 // Convert SiCMessage object to your .NET data object.
-                SiSMessageGUISelectionListData messageData = 
+                Consts.SiSMessageGUISelectionListData messageData = 
                     SiCapiMsgGuiSelectionListLevel2Translator.ConvertToManaged(
                         XMessage.Content(
                         rMessage->ConvertTo<SiSMessageGUISelectionListData>()));

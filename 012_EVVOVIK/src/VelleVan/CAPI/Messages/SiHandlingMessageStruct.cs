@@ -1079,7 +1079,7 @@ namespace Managed.interop
 			SiSPortalComCaseInfo* ptr = toPtr;
 			if (ptr != null)
 			{
-				Module1.npr((NativeValueStruct*)ptr);
+				Module1.npr((ATL.NativeValueStruct*)ptr);
 				Module1.delete((void*)ptr, 8ul);
 				toPtr = null;
 			}

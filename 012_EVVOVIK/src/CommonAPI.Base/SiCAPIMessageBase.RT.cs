@@ -1,0 +1,32 @@
+using System;
+
+namespace VelleVan
+{
+    public abstract partial class SiCAPIMessageBase
+    {
+        /// <summary>
+        /// Asynchronously post the message held in m_pMessage to the RT
+        /// </summary>
+        public virtual unsafe void Post()
+        {
+            SiCRTMessageBus.Post(SiCRTMessageBus.NameOf(GetType()), m_pMessage);
+        }
+
+        /// <summary>
+        /// Synchronously send the message held in m_pMessage to the RT
+        /// </summary>
+        public virtual unsafe void Send()
+        {
+            SiCRTMessageBus.Post(SiCRTMessageBus.NameOf(GetType()), m_pMessage);
+        }
+
+        /// <summary>
+        /// Releases the RT message
+        /// </summary>
+        protected virtual unsafe void InternalDispose()
+        {
+            SiCRTMessageBus.DeleteMessage(m_pMessage);
+            m_pMessage = (SiCRTMessageBase*)0;
+        }
+    }
+}

@@ -1,0 +1,20 @@
+// The release halves of this folder's partial interop handles: each frees its native copy through the RT.
+namespace Managed.interop
+{
+    internal partial class RestorationCreateHandle
+    {
+        unsafe void FreeNative() { if (toPtr != null) { NativeMethods.Delete(toPtr, (ulong)sizeof(global::SRestorationCreateData)); toPtr = null; } }
+    }
+    internal partial class NativeListHandle
+    {
+        unsafe void FreeNative() { if (toPtr != null) { NativeMethods.Delete(toPtr, (ulong)sizeof(global::NativeListStruct)); toPtr = null; } }
+    }
+    internal partial class ValueDataHandle
+    {
+        unsafe void FreeNative() { if (toPtr != null) { NativeMethods.Delete(toPtr, (ulong)sizeof(global::SiSValueData)); toPtr = null; } }
+    }
+    internal partial class NativeTableHandle
+    {
+        unsafe void FreeNative() { if (toPtr != null) { NativeMethods.Delete(toPtr, (ulong)sizeof(global::NativeTableStruct)); toPtr = null; } }
+    }
+}

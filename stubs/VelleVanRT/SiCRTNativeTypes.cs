@@ -1,0 +1,150 @@
+// Stand-in for the native payload structs of the VelleVan runtime that the managed handlers and interop handles
+// point at (C++ classes of the product's core). Opaque; a payload block built by the RT holds a GCHandle to the
+// managed object at its start (see SiCRTMessageBus.cs). Generated from the names the code uses as pointers.
+using System.Runtime.InteropServices;
+
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct CStringArray { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ContextNativeStruct { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ElementTypeNative { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct EuNative { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ItemBufferStruct { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct KfNative { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct LhNative { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeBlock0044 { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeBlock0114 { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeBlock0224 { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeBlock0253 { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeBlock0294 { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeBlock0323 { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeBlock0444 { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeBlock0453 { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeBlock0463 { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeBlock0474 { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeBlock0544 { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeBlock0624 { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeBlock0914 { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeBlock1004 { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeBlockStruct { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeBufferBlock { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeBufferStruct { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeElement { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeEntry { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeHandle { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeItem { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeListStruct { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeMemoryStruct { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeRecord { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeRecord01 { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeRecord06 { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeRecord07 { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeRecord09 { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeRecord10 { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeSegment { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct NativeTableStruct { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct RestorationElementNative { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SRestorationCreateData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SWorkflowMessageMapLevel1Data { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSAcqDeviceInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSActivateSubsystemLevel1Data { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSAddDeviceInfoResponse { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSBlockColorInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSBlockCompanyInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSBlockHolderInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSBlockHolderUsage { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSBlockInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSBridgeElementInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSCaseDetailsOptionInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSCaseInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSCaseRestorationInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSColorRange { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSComponentVersionInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSConfigDeviceInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSConfigDeviceServiceInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSConfigDeviceServiceItemInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSDMUMagazine { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSDMUMagazineType { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSDartboardInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSDeviceChangeData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSDeviceChangedEventData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSDeviceTypeItem { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSDragDropFileInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSFileDialogData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSGUIElementRenderAreaData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSInstrumentsChangeResponseData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSLegendItemInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSListTextData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSLockInterfaceData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMagazineSummary { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMaterialClassMachiningProcessGroup { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageBoxData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageGUIAboutDialogData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageGUIBaseSenderInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageGUIControlData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageGUICountdownData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageGUICrystalLayerProgressBarData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageGUIInstrumentsChangeData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageGUILegendData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageGUIListMenuData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageGUIMarginJawData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal unsafe struct SiSMessageGUIMenuData
+{
+    private long m_opaque;
+    public VelleVan.Consts.SiSMessageGUIMenuData Marshal() { fixed (SiSMessageGUIMenuData* p = &this) return SiCRTMessageBus.To<VelleVan.Consts.SiSMessageGUIMenuData>(p); }
+}
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageGUINewMillSelectionListData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageGUIPortalControlData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageGUIPortalDateTimeData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageGUIPortalLabProfileData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageGUISelectionListData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageGUIShortcutActionData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageGUIShowMillInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageGUIUserMessageData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageGUIWindowAppearanceData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageWFAMenuSelectedData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageWFAPortalControlData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageWFAPortalOrderData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageWFAPortalReceiveOrderData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSMessageWFASelectionListData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSNewMillAvailableBur { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSNewMillBurList { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSNewMillSelectBurSets { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSNewMillSelectionListButton { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSNewMillSelectionListResponse { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSNewMillUsedBur { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSOrthoExportInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPatient { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPortalComCameraInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPortalComCaseInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPortalComConfiguration { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPortalComConfigurationInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPortalComDateTimeInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPortalComDongleInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPortalComFavoriteLab { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPortalComFileInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPortalComMaterialInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPortalComOrder { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPortalComPatientInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPortalComProductInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPortalComReceiveOrder { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPortalComRestorationElement { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPortalComRestorationElementFeatures { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPortalComRestorationInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPortalComShadeInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPortalComSystemInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSPortalGuiConfigurationInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSProductInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSRestorationElement { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSSidePanelLabelValueInfo { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSSidePanelOptions { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiSSoundData { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiCNewMillSelectionListKey { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiCMenuKey { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiCControlKey { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiCNewMillContextKey { private long m_opaque; }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiCSelectionListKey { private long m_opaque; }
+
+// the native enums of the value-style callbacks (element of the EnableWindow Level2 messages)
+public enum EWorkflowMessageMapCAD { }
+public enum EWorkflowMessageMapLevel2Acquisition { }
+public enum EWorkflowMessageMapLevel2Administration { }
+public enum EWorkflowMessageMapLevel2Mill { }
