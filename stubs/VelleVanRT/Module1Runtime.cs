@@ -62,6 +62,8 @@ internal partial class Module1
 
     internal static unsafe void* malloc(ulong size) => (void*)Marshal.AllocHGlobal((IntPtr)(long)size);
 
+    internal static unsafe void delete(void* p) => Marshal.FreeHGlobal((IntPtr)p);
+
     internal static unsafe int _atexit_m(delegate*<void> function)
     {
         lock (exitTable) exitTable.Add((IntPtr)function);
