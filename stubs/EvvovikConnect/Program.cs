@@ -10,8 +10,11 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Threading.Tasks;
 using ApplicationGateway;
 using Dto;
+using ElleTorPortalController;
+using LansaBex;
 using ServiceAgents;
 
 namespace EvvovikConnect
@@ -62,6 +65,17 @@ namespace EvvovikConnect
                 new ServiceAgentDateTime(),
                 new ServiceAgentStatus(),
             });
+            var portal = new SiCPortalController(new SiCPortalControlData.SiSPortalComProductInfo
+            {
+                m_sProduct = "Evvovik Connect",
+                m_sVersion = typeof(Host).Assembly.GetName().Version.ToString(),
+            });
+            portal.OnSendControlResponse += (message, clientId) => Console.WriteLine("portal -> {0} {1}", message, clientId);
+            portal.RequestVisibility += (mode, client) => Task.FromResult(0);
+            hostedParts.Add(portal);
+            Console.WriteLine("portal settings under " + SiCPortalRegistryHelper.basePath);
+
+            StartRuntime();
             Console.WriteLine("ready");
 
             string line;
