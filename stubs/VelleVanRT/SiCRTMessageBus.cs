@@ -138,7 +138,8 @@ public static unsafe class SiCRTMessageBus
         if (msg == null) msg = NewMessage();
         FreeData(msg->m_pData);
         msg->m_pData = payload == null ? null : NewData(payload);
-        if (payload is Enum || payload is int) msg->m_nValue = Convert.ToInt32(payload);
+        object value = payload is Enum || payload is int ? payload : Field(payload, "eElement");
+        if (value is Enum || value is int) msg->m_nValue = Convert.ToInt32(value);
         return msg;
     }
 

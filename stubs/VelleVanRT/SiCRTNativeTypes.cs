@@ -143,8 +143,3 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiCNewMillContextKey { private long m_opaque; }
 [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SiCSelectionListKey { private long m_opaque; }
 
-// the native enums of the value-style callbacks (element of the EnableWindow Level2 messages)
-public enum EWorkflowMessageMapCAD { }
-public enum EWorkflowMessageMapLevel2Acquisition { }
-public enum EWorkflowMessageMapLevel2Administration { }
-public enum EWorkflowMessageMapLevel2Mill { }
