@@ -4,7 +4,7 @@
 // through its function pointer as the C++ host did, and receives the messages the GUI posts or sends.
 // RT message layout (SiCRTMessageBase and every SiCRTMessage*): the payload block pointer, an element/action
 // value and two flags. A payload block holds a GCHandle to the managed object it was built from (no native
-// layout of the payloads is known). Host programs use Dispatch/DispatchXml, TakePosted and ToXml.
+// layout of the payloads is known). Host programs use Dispatch/DispatchXml, PostXml, TakePosted and ToXml.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -101,6 +101,25 @@ public static unsafe class SiCRTMessageBus
         Type t = DataTypeOf(name);
         if (t == null) return false;
         return Dispatch(name, new XmlSerializer(t).Deserialize(new StringReader(xml)));
+    }
+
+    /// <summary>
+    /// Posts as the GUI does: the message class named (handler through SiCAPIMessageManager, else a new message) posts the
+    /// value read from the XML; the root element names its type (VelleVan.Consts or "string"). The RT receives it (TakePosted).
+    /// </summary>
+    public static void PostXml(string name, string xml)
+    {
+        Assembly asm = typeof(SiCRTMessageBus).Assembly;
+        Type message = null;
+        foreach (Type t in asm.GetTypes())
+            if (!t.IsAbstract && t.IsSubclassOf(typeof(VelleVan.SiCAPIMessageBase)) && string.Equals(NameOf(t), NameOf(name), StringComparison.OrdinalIgnoreCase)) message = t;
+        if (message == null) throw new ArgumentException("no message " + name, nameof(name));
+        string root = System.Xml.Linq.XElement.Parse(xml).Name.LocalName;
+        Type type = root == "string" ? typeof(string) : asm.GetType("VelleVan.Consts." + root, true);
+        object value = new XmlSerializer(type).Deserialize(new StringReader(xml));
+        var msg = message.IsSubclassOf(typeof(VelleVan.SiCAPIMessageHandlerBase))
+            ? VelleVan.SiCAPIMessageManager.Instance.GetHandler(message) : (VelleVan.SiCAPIMessageBase)Activator.CreateInstance(message);
+        msg.Post(value);
     }
 
     /// <summary>The messages posted or sent to the RT since the last call (message name, managed payload), oldest first.</summary>

@@ -109,8 +109,7 @@ namespace Program.Tests.VelleVanMessages
             SiCAPIMessageManager.Instance.Post(stack);  // nothing set: an empty message
             stack.Post((object)EWorkflowMessageMapLevel2StackCollect.eWMML2SC_StackElementExport);
             new SiCAPIMessageLuaRun().Post((object)"print('hi')");
-            var cad = (SiCAPIMessageGUIEnableWindowCADLevel2)SiCAPIMessageManager.Instance.GetHandler(typeof(SiCAPIMessageGUIEnableWindowCADLevel2));
-            cad.Post((object)EWorkflowMessageMapCAD.eWMML2R_Zoom);
+            SiCRTMessageBus.PostXml("SiCAPIMessageGUIEnableWindowCADLevel2", SiCRTMessageBus.ToXml(EWorkflowMessageMapCAD.eWMML2R_Zoom));  // as the host posts
             var box = (SiCAPIMessageGUIMarginJawLevel2)SiCAPIMessageManager.Instance.GetHandler(typeof(SiCAPIMessageGUIMarginJawLevel2));
             var jaw = (SiSMessageGUIMarginJawData)Payload(typeof(SiSMessageGUIMarginJawData));
             box.Post((object)jaw);
