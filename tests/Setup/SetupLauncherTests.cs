@@ -28,6 +28,7 @@ namespace Program.Tests.Setup
         static readonly string BinDir = Path.GetFullPath(Path.Combine(TestDir, "..", "bin"));
         static bool registered;
         string systemRoot;
+        FileStream machineLock;
 
         [OneTimeSetUp]
         public void Locator()
@@ -40,6 +41,13 @@ namespace Program.Tests.Setup
         [SetUp]
         public void Machine()
         {
+            // the emulated registry and the test folder are one per machine: one test run at a time uses them
+            machineLock = new FileStream(Path.Combine(Path.GetTempPath(), "setup-launcher-tests.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            for (int i = 0; ; i++)
+            {
+                try { machineLock.Lock(0, 1); break; }
+                catch (IOException) when (i < 1200) { Thread.Sleep(100); }
+            }
             systemRoot = Path.Combine(Path.GetTempPath(), "setup-machine-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(systemRoot, "System32"));
         }
@@ -52,6 +60,7 @@ namespace Program.Tests.Setup
             Registry.CurrentUser.DeleteSubKeyTree(RegistryService.LauncherKey, false);
             foreach (string file in new[] { Path.Combine(TestDir, "cba.exe"), Path.Combine(TestDir, "host-calls.log"), Path.Combine(BinDir, "host-calls.log") }) File.Delete(file);
             Directory.Delete(systemRoot, true);
+            machineLock.Dispose();
         }
 
         // Windows as the registry tells it; wua: the file version of System32\wuaueng.dll (null: no file)
@@ -112,7 +121,7 @@ namespace Program.Tests.Setup
         public void HandOff_StartsCbaWithTheCommandLineHoldsTheEventAndRecordsTheHandleOnTimeout()
         {
             Prepare("10.0", null, "AMD64");
-            File.Copy(Path.Combine(BinDir, "cba.exe"), Path.Combine(TestDir, "cba.exe"));
+            File.Copy(Path.Combine(BinDir, "cba.exe"), Path.Combine(TestDir, "cba.exe"), true);
             EventWaitHandle ewh = null;
             var raised = Run((model, name) =>
             {
