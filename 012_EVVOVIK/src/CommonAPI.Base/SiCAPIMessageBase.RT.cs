@@ -21,10 +21,11 @@ namespace VelleVan
         }
 
         /// <summary>
-        /// Releases the RT message
+        /// Unregisters a handler's callbacks from the RT and releases the RT message
         /// </summary>
         protected virtual unsafe void InternalDispose()
         {
+            (this as SiCAPIMessageHandlerBase)?.UnregisterAll();
             SiCRTMessageBus.DeleteMessage(m_pMessage);
             m_pMessage = (SiCRTMessageBase*)0;
         }
