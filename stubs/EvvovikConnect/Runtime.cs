@@ -13,7 +13,16 @@ namespace EvvovikConnect
             SiCAPIMessageManager.Instance.InitInstance();
             SiCAPIMessageHandlerBase.SetErrorCallback((sender, e) => Console.WriteLine("{0} error: {1}", sender.GetType().Name, e.GetException().Message));
             MethodInfo subscribe = typeof(Host).GetMethod(nameof(Subscribe), BindingFlags.NonPublic | BindingFlags.Static);
-            foreach (Type handler in typeof(SiCAPIMessageManager).Assembly.GetTypes().Where(t => !t.IsAbstract && t.BaseType != null
+            Type[] types;
+            try
+            {
+                types = typeof(SiCAPIMessageManager).Assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                types = e.Types; // WPF types don't load under Mono
+            }
+            foreach (Type handler in types.Where(t => t != null && !t.IsAbstract && t.BaseType != null
                 && t.BaseType.IsGenericType && t.BaseType.GetGenericTypeDefinition() == typeof(SiCAPIMessageHandler<>)))
             {
                 subscribe.MakeGenericMethod(handler.BaseType.GetGenericArguments()[0]).Invoke(null, new object[] { SiCAPIMessageManager.Instance.GetHandler(handler) });

@@ -111,8 +111,11 @@ public static unsafe class SiCRTMessageBus
     {
         Assembly asm = typeof(SiCRTMessageBus).Assembly;
         Type message = null;
-        foreach (Type t in asm.GetTypes())
-            if (!t.IsAbstract && t.IsSubclassOf(typeof(VelleVan.SiCAPIMessageBase)) && string.Equals(NameOf(t), NameOf(name), StringComparison.OrdinalIgnoreCase)) message = t;
+        Type[] types;
+        try { types = asm.GetTypes(); }
+        catch (ReflectionTypeLoadException e) { types = e.Types; } // WPF types don't load under Mono
+        foreach (Type t in types)
+            if (t != null && !t.IsAbstract && t.IsSubclassOf(typeof(VelleVan.SiCAPIMessageBase)) && string.Equals(NameOf(t), NameOf(name), StringComparison.OrdinalIgnoreCase)) message = t;
         if (message == null) throw new ArgumentException("no message " + name, nameof(name));
         string root = System.Xml.Linq.XElement.Parse(xml).Name.LocalName;
         Type type = root == "string" ? typeof(string) : asm.GetType("VelleVan.Consts." + root, true);

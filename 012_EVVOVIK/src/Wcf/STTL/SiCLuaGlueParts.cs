@@ -48,9 +48,18 @@ namespace VelleVan
         // Collects the static [SiCLuaFunction] methods of the assembly's [SiCLuaAutoRegister] types and registers them.
         public SiCLuaGlueForStatics(Assembly assembly)
         {
-            foreach (Type type in assembly.GetTypes())
+            Type[] types;
+            try
             {
-                object[] attributes = type.GetCustomAttributes(typeof(SiCLuaAutoRegisterAttribute), false);
+                types = assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                types = e.Types; // a type whose assembly can't be loaded here (WPF under Mono) stays null
+            }
+            foreach (Type type in types)
+            {
+                object[] attributes = type == null ? new object[0] : type.GetCustomAttributes(typeof(SiCLuaAutoRegisterAttribute), false);
                 if (attributes.Length != 0)
                 {
                     AddLuaFunctions(type, ((SiCLuaAutoRegisterAttribute)attributes[0]).NameSpace, true);
