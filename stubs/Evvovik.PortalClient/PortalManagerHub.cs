@@ -1,6 +1,6 @@
 // Stand-in for Evvovik.PortalClient.PortalManagerHub, the maker's lab-portal web client (not available): it keeps
 // what the host hands it, answers each request with its success, and raises an event only where a call asks for
-// an answer (SendDateTimeAsync).
+// an answer (the date-time service: SendDateTimeAsync, or StartAsync of a DateTime client).
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -17,18 +17,10 @@ namespace Evvovik.PortalClient
         public SiEPortalClientType Type { get; set; }
         public Guid ClientGuid { get; private set; }
         public SiCPortalControlData ControlData { get; private set; }
-        public SiCPortalEnvironmentData EnvironmentData { get; private set; }
-        public object Order { get; private set; }
-        public SiEPortalVisibilityMode VisibilityMode { get; private set; }
-        public SiEPortalOrderStatus OrderStatus { get; private set; }
-        public SiEPortalCaseStatus CaseStatus { get; private set; }
-        public SiEPortal3DModelStatus ModelStatus { get; private set; }
-        public bool ShowOrderEnabled { get; private set; }
 
         public bool Initialize(SiCPortalControlData controlData, SiCPortalEnvironmentData environmentData, Guid clientId, object guiContainer)
         {
             ControlData = controlData;
-            EnvironmentData = environmentData;
             ClientGuid = clientId == Guid.Empty ? Guid.NewGuid() : clientId;
             this.guiContainer = guiContainer;
             return true;
@@ -38,10 +30,11 @@ namespace Evvovik.PortalClient
 
         public Task<bool> StartAsync(object order = null, SiCPortalUserLoginData loginData = null, object additionalInformation = null)
         {
-            Order = order;
             if (loginData != null)
                 this.loginData = loginData;
-            return Task.FromResult(true);
+            // the date-time service answers when it is started
+            return ControlData?.m_infoConfigGui?.m_ePortalClientModus == SiCPortalControlData.SiEPortalClientModus.DateTime
+                ? SendDateTimeAsync() : Task.FromResult(true);
         }
 
         public Task<SiEPortalRequestToDestroyResponse> RequestToDestroyAsync(bool closeForced, bool disconnectFromServer)
@@ -52,9 +45,9 @@ namespace Evvovik.PortalClient
             return Task.FromResult(SiEPortalRequestToDestroyResponse.Destroyed);
         }
 
-        public Task<bool> AddNewOrderAsync(object order) { Order = order; return Task.FromResult(true); }
-        public Task<bool> OpenOrderAsync(object order) { Order = order; return Task.FromResult(true); }
-        public bool SetVisibilityMode(SiEPortalVisibilityMode mode) { VisibilityMode = mode; return true; }
+        public Task<bool> AddNewOrderAsync(object order) { return Task.FromResult(true); }
+        public Task<bool> OpenOrderAsync(object order) { return Task.FromResult(true); }
+        public bool SetVisibilityMode(SiEPortalVisibilityMode mode) { return true; }
 
         public Task<bool> SendDateTimeAsync()
         {
@@ -67,19 +60,18 @@ namespace Evvovik.PortalClient
         public Task DoUserLoginAsync(SiCPortalUserLoginData loginData, bool isAutomaticLogin) { this.loginData = loginData; return Task.CompletedTask; }
         public Task DoUserLogoutAsync() { loginData = null; return Task.CompletedTask; }
         public bool IsClientLoggedIn() { return loginData != null; }
-        public void OrderStatusChanged(SiEPortalOrderStatus status) { OrderStatus = status; }
-        public void CaseStatusChanged(SiEPortalCaseStatus status) { CaseStatus = status; }
-        public Task Preview3DModelStatusChangedAsync(SiEPortal3DModelStatus status) { ModelStatus = status; return Task.CompletedTask; }
+        public void OrderStatusChanged(SiEPortalOrderStatus status) { }
+        public void CaseStatusChanged(SiEPortalCaseStatus status) { }
+        public Task Preview3DModelStatusChangedAsync(SiEPortal3DModelStatus status) { return Task.CompletedTask; }
 
         public void CleanUp()
         {
             loginData = null;
-            Order = null;
             guiContainer = null;
         }
 
-        public Task SetEnvironmentDataAsync(SiCPortalEnvironmentData environmentData) { EnvironmentData = environmentData; return Task.CompletedTask; }
-        public Task SetShowOrderFlagAsync(bool showOrderEnabled) { ShowOrderEnabled = showOrderEnabled; return Task.CompletedTask; }
+        public Task SetEnvironmentDataAsync(SiCPortalEnvironmentData environmentData) { return Task.CompletedTask; }
+        public Task SetShowOrderFlagAsync(bool showOrderEnabled) { return Task.CompletedTask; }
 
         public event Action<SiEPortalDateTimeMessage, SiCPortalDateTimeData> SetDateTime;
         public event Action<SiEPortalLabProfileMessage, SiCPortalLabProfileData> SetLabProfileData;

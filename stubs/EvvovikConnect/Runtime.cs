@@ -1,3 +1,5 @@
+// Stand-in host program (the product's "Evvovik Connect.exe", not available), its part for 012: the message
+// manager and every message handler subscribed through the runtime stand-in; the message and post commands.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -5,7 +7,6 @@ using VelleVan;
 
 namespace EvvovikConnect
 {
-    // the host's part for 012: the message manager and every message handler subscribed through the runtime stand-in
     static partial class Host
     {
         static void StartRuntime()
@@ -13,16 +14,7 @@ namespace EvvovikConnect
             SiCAPIMessageManager.Instance.InitInstance();
             SiCAPIMessageHandlerBase.SetErrorCallback((sender, e) => Console.WriteLine("{0} error: {1}", sender.GetType().Name, e.GetException().Message));
             MethodInfo subscribe = typeof(Host).GetMethod(nameof(Subscribe), BindingFlags.NonPublic | BindingFlags.Static);
-            Type[] types;
-            try
-            {
-                types = typeof(SiCAPIMessageManager).Assembly.GetTypes();
-            }
-            catch (ReflectionTypeLoadException e)
-            {
-                types = e.Types; // WPF types don't load under Mono
-            }
-            foreach (Type handler in types.Where(t => t != null && !t.IsAbstract && t.BaseType != null
+            foreach (Type handler in SiCRTMessageBus.LoadableTypes().Where(t => !t.IsAbstract && t.BaseType != null
                 && t.BaseType.IsGenericType && t.BaseType.GetGenericTypeDefinition() == typeof(SiCAPIMessageHandler<>)))
             {
                 subscribe.MakeGenericMethod(handler.BaseType.GetGenericArguments()[0]).Invoke(null, new object[] { SiCAPIMessageManager.Instance.GetHandler(handler) });

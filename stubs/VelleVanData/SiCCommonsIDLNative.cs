@@ -1,6 +1,6 @@
 // Stands in for the native side of VelleVan/VelleVan/SiCCommonsIDL.cs in the old mixed-mode VelleVan assembly:
 // the C++ payload structs its interop handles point at, the C++/CLI Marshal_Helpers that destroy and free them,
-// the ATL value assign/destroy thunks, and the CleanUp halves of its partial handles. Compiled into 012.
+// and the ATL value assign/destroy thunks. Compiled into 012.
 using System;
 using System.Runtime.InteropServices;
 
@@ -71,68 +71,5 @@ internal partial class Module1
   internal static unsafe void npr(ATL.NativeValueStruct* target)
   {
     *target = default(ATL.NativeValueStruct);
-  }
-}
-
-namespace Managed.interop
-{
-  internal partial class UnmanagedHandle
-  {
-    unsafe void CleanUp()
-    {
-      if (toPtr != (global::NativeBlock0554*)0)
-      {
-        global::Marshal_Helpers.Delete((void*)toPtr, (ulong)sizeof(global::NativeBlock0554));
-        toPtr = (global::NativeBlock0554*)0;
-      }
-    }
-  }
-
-  internal partial class PortalComLabProfileHandle
-  {
-    unsafe void CleanUp()
-    {
-      if (toPtr != (global::SiSPortalComLabProfileData*)0)
-      {
-        global::Marshal_Helpers.Delete((void*)toPtr, (ulong)sizeof(global::SiSPortalComLabProfileData));
-        toPtr = (global::SiSPortalComLabProfileData*)0;
-      }
-    }
-  }
-
-  internal partial class PortalUpdateChatIconDataHandle
-  {
-    unsafe void CleanUp()
-    {
-      if (toPtr != (global::SiSMessageWFAPortalUpdateChatIconData*)0)
-      {
-        global::Marshal_Helpers.Delete((void*)toPtr, (ulong)sizeof(global::SiSMessageWFAPortalUpdateChatIconData));
-        toPtr = (global::SiSMessageWFAPortalUpdateChatIconData*)0;
-      }
-    }
-  }
-
-  internal partial class PortalConfigurationDataHandle
-  {
-    unsafe void CleanUp()
-    {
-      if (toPtr != (global::SiSMessageWFAPortalConfigurationData*)0)
-      {
-        global::Marshal_Helpers.Delete((void*)toPtr, (ulong)sizeof(global::SiSMessageWFAPortalConfigurationData));
-        toPtr = (global::SiSMessageWFAPortalConfigurationData*)0;
-      }
-    }
-  }
-
-  internal partial class PortalDateTimeDataHandle
-  {
-    unsafe void CleanUp()
-    {
-      if (toPtr != (global::SiSMessageWFAPortalDateTimeData*)0)
-      {
-        global::Marshal_Helpers.Delete((void*)toPtr, (ulong)sizeof(global::SiSMessageWFAPortalDateTimeData));
-        toPtr = (global::SiSMessageWFAPortalDateTimeData*)0;
-      }
-    }
   }
 }

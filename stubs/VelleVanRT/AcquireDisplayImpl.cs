@@ -16,8 +16,7 @@ namespace Std
     internal unsafe class auto_ptr_SiCAcquireDisplayImpl
     {
         internal readonly SiCAcquireDisplayImpl* m_ptr;
-        internal readonly bool m_owner;
-        internal auto_ptr_SiCAcquireDisplayImpl(long ptr, bool owner) { m_ptr = (SiCAcquireDisplayImpl*)ptr; m_owner = owner; }
+        internal auto_ptr_SiCAcquireDisplayImpl(long ptr, bool owner) { m_ptr = (SiCAcquireDisplayImpl*)ptr; }
     }
 }
 

@@ -1,14 +1,12 @@
 // Stand-in for the native HID device manager of the product's core (the 3D mouse / spaceball read through raw
-// input, WM_INPUT) and its NativeModule entry points. It keeps the window it was initialized for; data
-// evaluation is active once initialized, and a raw input packet is taken while it is.
+// input, WM_INPUT) and its NativeModule entry points. Data evaluation is active once initialized for a window,
+// and a raw input packet is taken while it is.
 using System.Runtime.InteropServices;
 
 [StructLayout(LayoutKind.Sequential)]
 internal unsafe struct HIDDeviceManager
 {
-    internal HWND__* window;
     internal int evaluating;
-    internal uint inputs;
 }
 
 internal static unsafe partial class NativeModule
@@ -27,7 +25,6 @@ internal static unsafe partial class NativeModule
 
     internal static bool InitializeHIDDeviceManager(HIDDeviceManager* manager, HWND__* hWnd)
     {
-        manager->window = hWnd;
         manager->evaluating = hWnd != null ? 1 : 0;
         return manager->evaluating != 0;
     }
@@ -35,9 +32,5 @@ internal static unsafe partial class NativeModule
     internal static bool IsDataEvaluationActive(HIDDeviceManager* manager) => manager->evaluating != 0;
 
     internal static bool OnRawInput(HIDDeviceManager* manager, uint wInputCode, HRAWINPUT__* pRawInput, uint uFlags)
-    {
-        if (manager->evaluating == 0 || pRawInput == null) return false;
-        manager->inputs++;
-        return true;
-    }
+        => manager->evaluating != 0 && pRawInput != null;
 }

@@ -48,8 +48,6 @@ internal static unsafe class SiCRTLua
         Marshal.FreeHGlobal((IntPtr)p);
     }
 
-    internal static bool IsRegistered(string name) { lock (s_functions) return s_functions.ContainsKey(name); }
-
     // A global glue function called from a script: name(args...).
     internal static object[] Call(string name, params object[] args)
     {

@@ -17,9 +17,8 @@ namespace b
 
     internal class ModuleLoadExceptionHandlerException : ModuleLoadException
     {
-        public Exception NestedException { get; }
         public ModuleLoadExceptionHandlerException(string message, Exception innerException, Exception nestedException)
-            : base(message, innerException) { NestedException = nestedException; }
+            : base(message, innerException) { }
     }
 
     // Runs the module's uninitialize handlers, last added first, when the domain unloads or the process exits.

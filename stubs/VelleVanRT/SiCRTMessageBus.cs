@@ -56,9 +56,6 @@ public static unsafe class SiCRTMessageBus
             if (proxies.TryGetValue(NameOf(name), out Entry e) && e.Proxy == proxy) proxies.Remove(NameOf(name));
     }
 
-    /// <summary>Whether a handler is registered under the name.</summary>
-    public static bool IsRegistered(string name) { lock (proxies) return proxies.ContainsKey(NameOf(name)); }
-
     /// <summary>The payload type (TData) of the handler registered under the name, or null.</summary>
     public static Type DataTypeOf(string name) { lock (proxies) return proxies.TryGetValue(NameOf(name), out Entry e) ? e.DataType : null; }
 
@@ -111,11 +108,8 @@ public static unsafe class SiCRTMessageBus
     {
         Assembly asm = typeof(SiCRTMessageBus).Assembly;
         Type message = null;
-        Type[] types;
-        try { types = asm.GetTypes(); }
-        catch (ReflectionTypeLoadException e) { types = e.Types; } // WPF types don't load under Mono
-        foreach (Type t in types)
-            if (t != null && !t.IsAbstract && t.IsSubclassOf(typeof(VelleVan.SiCAPIMessageBase)) && string.Equals(NameOf(t), NameOf(name), StringComparison.OrdinalIgnoreCase)) message = t;
+        foreach (Type t in LoadableTypes())
+            if (!t.IsAbstract && t.IsSubclassOf(typeof(VelleVan.SiCAPIMessageBase)) && string.Equals(NameOf(t), NameOf(name), StringComparison.OrdinalIgnoreCase)) message = t;
         if (message == null) throw new ArgumentException("no message " + name, nameof(name));
         string root = System.Xml.Linq.XElement.Parse(xml).Name.LocalName;
         Type type = root == "string" ? typeof(string) : asm.GetType("VelleVan.Consts." + root, true);
@@ -123,6 +117,13 @@ public static unsafe class SiCRTMessageBus
         var msg = message.IsSubclassOf(typeof(VelleVan.SiCAPIMessageHandlerBase))
             ? VelleVan.SiCAPIMessageManager.Instance.GetHandler(message) : (VelleVan.SiCAPIMessageBase)Activator.CreateInstance(message);
         msg.Post(value);
+    }
+
+    /// <summary>The types of the VelleVan assembly that load (its WPF types don't under Mono).</summary>
+    public static Type[] LoadableTypes()
+    {
+        try { return typeof(SiCRTMessageBus).Assembly.GetTypes(); }
+        catch (ReflectionTypeLoadException e) { return Array.FindAll(e.Types, t => t != null); }
     }
 
     /// <summary>The messages posted or sent to the RT since the last call (message name, managed payload), oldest first.</summary>
@@ -266,6 +267,4 @@ public unsafe struct SiCRTMessageBase
     internal byte m_bFlag2;
 
     public void Copy(void* src) { fixed (SiCRTMessageBase* p = &this) SiCRTMessageBus.Copy(p, src); }
-
-    public void* GetData() { return m_pData; }
 }

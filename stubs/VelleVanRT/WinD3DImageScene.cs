@@ -1,16 +1,13 @@
 // Stand-in for the native WinD3DImageScene renderer (a Direct3D scene window hosted in WPF) and for the core's
-// user-interface callbacks (user notification, system information value). The renderer records the calls it
-// gets, creates a host window per scene whose messages go to the module's scene window procedure
-// (Module1.MsgSiCAPID3DImageSceneWindow) and hands out a dummy IUnknown target surface with a reference count.
+// user-interface callbacks (user notification, system information value). The renderer creates a host window
+// per scene whose messages go to the module's scene window procedure (Module1.MsgSiCAPID3DImageSceneWindow) and
+// hands out a dummy IUnknown target surface with a reference count.
 using System;
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using VelleVan.Consts;
 
 internal static unsafe class WinD3DImageScene
 {
-    internal static readonly List<string> Calls = new List<string>();
-
     [StructLayout(LayoutKind.Sequential)]
     private struct SceneWindow { internal int scene; internal int spaceball; internal IntPtr surface; }
 
@@ -21,14 +18,13 @@ internal static unsafe class WinD3DImageScene
     private static readonly RefFn s_release = self =>
     {
         int count = --((int*)self)[2];
-        if (count == 0) { Calls.Add("SurfaceReleased"); Marshal.FreeHGlobal(self); }
+        if (count == 0) Marshal.FreeHGlobal(self);
         return (uint)count;
     };
     private static IntPtr s_surfaceVTable;
 
     internal static HWND__* Create(ED3DImageScenes scene, IntPtr hwndParent, string hostName, int width, int height)
     {
-        Calls.Add(string.Format("Create {0} {1} {2}x{3}", scene, hostName, width, height));
         var window = (SceneWindow*)Marshal.AllocHGlobal(sizeof(SceneWindow));
         window->scene = (int)scene;
         window->spaceball = 0;
@@ -41,24 +37,19 @@ internal static unsafe class WinD3DImageScene
     internal static void Destroy(HWND__* hWnd)
     {
         var window = (SceneWindow*)hWnd;
-        Calls.Add("Destroy " + (ED3DImageScenes)window->scene);
         Marshal.Release(window->surface);
         Marshal.FreeHGlobal((IntPtr)window);
     }
 
-    internal static void PostMessage(HWND__* hWnd, int message, IntPtr wParam, IntPtr lParam)
-        => Calls.Add(string.Format("Post {0} {1} {2} {3}", (ED3DImageScenes)((SceneWindow*)hWnd)->scene, message, wParam, lParam));
+    // posted messages are queued to the scene window's own thread, which the stand-in doesn't run
+    internal static void PostMessage(HWND__* hWnd, int message, IntPtr wParam, IntPtr lParam) { }
 
     internal static IntPtr SendMessage(HWND__* hWnd, int message, IntPtr wParam, IntPtr lParam)
-    {
-        Calls.Add(string.Format("Send {0} {1}", (ED3DImageScenes)((SceneWindow*)hWnd)->scene, message));
-        return (IntPtr)Module1.MsgSiCAPID3DImageSceneWindow(hWnd, (uint)message, (ulong)(long)wParam, (long)lParam);
-    }
+        => (IntPtr)Module1.MsgSiCAPID3DImageSceneWindow(hWnd, (uint)message, (ulong)(long)wParam, (long)lParam);
 
     internal static bool SetSpaceballActive(HWND__* hWnd, bool active)
     {
         ((SceneWindow*)hWnd)->spaceball = active ? 1 : 0;
-        Calls.Add(string.Format("Spaceball {0} {1}", (ED3DImageScenes)((SceneWindow*)hWnd)->scene, active));
         return true;
     }
 
@@ -81,49 +72,10 @@ internal static unsafe class WinD3DImageScene
     }
 }
 
-// The core's user-interface side: keeps the two callback pointers and calls them with native data that carries
-// a GCHandle of the managed data it was built from (no native layout is known).
-internal static unsafe class SiCRTUserInterface
+// The core's user-interface side: keeps the two callback pointers it calls with native data carrying a payload
+// block (SiCRTMessageBus.NewData) of the managed data.
+internal static class SiCRTUserInterface
 {
     internal static IntPtr ShowUserNotificationCallback;
     internal static IntPtr GetSystemInformationManagerValueCallback;
-
-    internal static bool ShowUserNotification(VelleVan.Consts.SiSUserNotificationData data)
-    {
-        var native = (global::SiSUserNotificationData*)NewNative(data, sizeof(global::SiSUserNotificationData));
-        try
-        {
-            if (ShowUserNotificationCallback == IntPtr.Zero) return false;
-            ((delegate* unmanaged[Stdcall]<global::SiSUserNotificationData*, void>)ShowUserNotificationCallback)(native);
-            return true;
-        }
-        finally { FreeNative(native); }
-    }
-
-    internal static bool GetSystemInformationManagerValue(VelleVan.Consts.SiSSystemInformationManagerData data)
-    {
-        var native = (global::SiSSystemInformationManagerData*)NewNative(data, sizeof(global::SiSSystemInformationManagerData));
-        try
-        {
-            if (GetSystemInformationManagerValueCallback == IntPtr.Zero) return false;
-            ((delegate* unmanaged[Stdcall]<global::SiSSystemInformationManagerData*, void>)GetSystemInformationManagerValueCallback)(native);
-            return true;
-        }
-        finally { FreeNative(native); }
-    }
-
-    internal static T ToManaged<T>(void* native) where T : class => (T)GCHandle.FromIntPtr(*(IntPtr*)native).Target;
-
-    private static void* NewNative(object data, int size)
-    {
-        var p = (IntPtr*)Marshal.AllocHGlobal(size);
-        *p = GCHandle.ToIntPtr(GCHandle.Alloc(data));
-        return p;
-    }
-
-    private static void FreeNative(void* native)
-    {
-        GCHandle.FromIntPtr(*(IntPtr*)native).Free();
-        Marshal.FreeHGlobal((IntPtr)native);
-    }
 }

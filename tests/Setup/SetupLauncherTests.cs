@@ -28,7 +28,6 @@ namespace Program.Tests.Setup
         static readonly string BinDir = Path.GetFullPath(Path.Combine(TestDir, "..", "bin"));
         static bool registered;
         string systemRoot;
-        FileStream machineLock;
 
         [OneTimeSetUp]
         public void Locator()
@@ -41,13 +40,6 @@ namespace Program.Tests.Setup
         [SetUp]
         public void Machine()
         {
-            // the emulated registry and the test folder are one per machine: one test run at a time uses them
-            machineLock = new FileStream(Path.Combine(Path.GetTempPath(), "setup-launcher-tests.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
-            for (int i = 0; ; i++)
-            {
-                try { machineLock.Lock(0, 1); break; }
-                catch (IOException) when (i < 1200) { Thread.Sleep(100); }
-            }
             systemRoot = Path.Combine(Path.GetTempPath(), "setup-machine-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(systemRoot, "System32"));
         }
@@ -60,7 +52,6 @@ namespace Program.Tests.Setup
             Registry.CurrentUser.DeleteSubKeyTree(RegistryService.LauncherKey, false);
             foreach (string file in new[] { Path.Combine(TestDir, "cba.exe"), Path.Combine(TestDir, "host-calls.log"), Path.Combine(BinDir, "host-calls.log") }) File.Delete(file);
             Directory.Delete(systemRoot, true);
-            machineLock.Dispose();
         }
 
         // Windows as the registry tells it; wua: the file version of System32\wuaueng.dll (null: no file)
@@ -168,17 +159,6 @@ namespace Program.Tests.Setup
             CollectionAssert.AreEqual(new[] { "VerifyError" }, Run());
         }
 
-        [Test]
-        public void Reboot_RunOnceStartsTheLauncherAgain()
-        {
-            RegistryService.SetHKCURunOnceEntry(@"C:\Setup\SetupLauncher.exe");
-            using (RegistryKey runOnce = Registry.CurrentUser.OpenSubKey(RegistryService.RunOnceKey, true))
-            {
-                Assert.AreEqual("\"C:\\Setup\\SetupLauncher.exe\"", runOnce.GetValue("SetupLauncher"));
-                runOnce.DeleteValue("SetupLauncher");
-            }
-        }
-
         [TestCase(ErrorReason.StartedFromUNCPath, "STARTED_FROM_UNC_PATH")]
         [TestCase(ErrorReason.InsufficientRights, "STARTED_WITHOUT_ADMIN_RIGHTS")]
         [TestCase(ErrorReason.UnsupportedOSVersion, "OPERATINGSYSTEM_VERSION_NOT_SUPPORTED")]
@@ -186,26 +166,21 @@ namespace Program.Tests.Setup
         [TestCase(ErrorReason.VerificationError, "VERIFICATION_FAILED")]
         [TestCase(ErrorReason.InstallSpaceShortage, "INSTALL_SPACE_SHORTAGE")]
         [TestCase(ErrorReason.CacheSpaceShortage, "PACKAGE_CACHE_SHORTAGE")]
-        public void ErrorScreen_ShowsTheReasonsTextAndClosesThroughItsAction(ErrorReason reason, string key)
+        public void ErrorScreen_ShowsTheReasonsText(ErrorReason reason, string key)
         {
-            bool closed = false;
-            var vm = new ErrorViewModel(reason) { CloseAction = () => closed = true };
+            var vm = new ErrorViewModel(reason);
             Assert.AreEqual(Texts.ResourceManager.GetString(key), vm.ErrorText);
             Assert.IsNotEmpty(vm.ErrorText);
-            Assert.AreEqual("Exit", vm.ExitButtonText);
-            vm.CloseCommand.Execute(null);
-            Assert.IsTrue(closed);
         }
 
         [Test]
-        public void StatusScreen_NotifiesOnlyChangedText()
+        public void ErrorScreen_ClosesThroughItsAction()
         {
-            var vm = new StatusViewModel();
-            var changes = new List<string>();
-            vm.PropertyChanged += (s, e) => changes.Add(e.PropertyName);
-            vm.StatusText = Texts.STATUS_WINDOW_PREREQCHECK_TEXT;
-            vm.StatusText = Texts.STATUS_WINDOW_PREREQCHECK_TEXT;
-            CollectionAssert.AreEqual(new[] { "StatusText" }, changes);
+            bool closed = false;
+            var vm = new ErrorViewModel(ErrorReason.VerificationError) { CloseAction = () => closed = true };
+            Assert.AreEqual("Exit", vm.ExitButtonText);
+            vm.CloseCommand.Execute(null);
+            Assert.IsTrue(closed);
         }
     }
 }

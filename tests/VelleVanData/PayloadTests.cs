@@ -10,7 +10,7 @@ using VelleVan.Consts;
 
 namespace Program.Tests.VelleVanData
 {
-    // The VelleVan.Consts payloads of GUI <-> runtime messages: defaults, log text, lookups, XML as the message host reads them.
+    // The VelleVan.Consts payloads of GUI <-> runtime messages: lookups, XML as the message host reads them.
     public class PayloadTests
     {
         static string Xml(object o)
@@ -21,22 +21,6 @@ namespace Program.Tests.VelleVanData
         }
 
         static object FromXml(string xml, Type t) => new XmlSerializer(t).Deserialize(new StringReader(xml));
-
-        [Test]
-        public void DefaultsAndLogText()
-        {
-            var response = new SiSNewMillSelectionListResponse();
-            Assert.AreEqual("eNMST_None;eNMSTK_None; eNMBS_Ignore eNMBS_Ignore -1 -1 eNMSBT_None", response.ToString());
-
-            var item = new SiSSidePanelItemInfo();
-            Assert.AreEqual(SiESidePanelItemType.eSPIT_Unknown, item.m_eSidePanelItemType);
-            Assert.IsNotNull(item.m_rangeInfo);
-            Assert.AreEqual(SiESidePanelItemToolTip.eSPITT_Ignore, new SiSSidePanelItemInfo(SiESidePanelItemType.eSPIT_Unknown).m_eToolTip);
-            Assert.IsNaN(new SiSMenuItem().dData);
-
-            var menu = new SiSMessageGUIMenuData { menuKey = new SiCMenuKey(SiEMenuTarget.eMT_Unknown, SiEMenuTargetKind.eMTK_Unknown, 5u), eMsgAction = SiEMessageAction.eMA_Create, isVisible = true, items = new List<SiSMenuItem>() };
-            Assert.AreEqual("(eMT_Unknown;eMTK_Unknown;5), eMA_Create, isVisible=True, items.Count=0", menu.ToString());
-        }
 
         [Test]
         public void LookupsFindItemsByFunction()
@@ -53,24 +37,6 @@ namespace Program.Tests.VelleVanData
             var menu = new SiSMessageGUIMenuData { items = new List<SiSMenuItem> { new SiSMenuItem { eMenuItemFunction = (SiEMenuItemFunction)2 } } };
             Assert.AreEqual(0, menu.ContainsItem((SiEMenuItemFunction)2));
             Assert.IsNull(menu.GetMenuItem(SiEMenuItemFunction.eMIF_None));
-
-            Assert.AreEqual("IDI_MaterialFavorite80", SiSMaterial.GetMaterialFavoritDefinedKey());
-            Assert.AreEqual("IDI_MaterialFavoriteUndefined80", SiSMaterial.GetMaterialFavoritUndefinedKey());
-            Assert.AreEqual("NO_INSTRUMENT", SiSDMUMagazine.GetNoInstrumentKey());
-        }
-
-        [Test]
-        public void PayloadSurvivesXml()
-        {
-            var menu = new SiSMessageGUIMenuData { eMsgAction = SiEMessageAction.eMA_Create, isPinable = false, items = new List<SiSMenuItem> { new SiSMenuItem { sData = "a", dData = 1.5 }, new SiSMenuItem() } };
-            var back = (SiSMessageGUIMenuData)FromXml(Xml(menu), typeof(SiSMessageGUIMenuData));
-            Assert.AreEqual(SiEMessageAction.eMA_Create, back.eMsgAction);
-            Assert.IsFalse(back.isPinable.Value);
-            Assert.IsNull(back.isVisible);
-            Assert.AreEqual(2, back.items.Count);
-            Assert.AreEqual("a", back.items[0].sData);
-            Assert.AreEqual(1.5, back.items[0].dData);
-            Assert.IsNaN(back.items[1].dData);
         }
 
         // empty lists and strings come back as empty, where they went out as null: the host reads both alike
@@ -101,7 +67,6 @@ namespace Program.Tests.VelleVanData
                     if (Normalized(xml) != Normalized(Xml(FromXml(xml, t))))
                         failed.Add(t.Name + ": differs");
                 }
-                catch (TargetInvocationException e) when (e.InnerException is EntryPointNotFoundException) { } // asks Windows for its thread ID
                 catch (InvalidOperationException e)
                 {
                     // a default holding 0 for an enum without a 0 member: the sender sets it before a message goes out

@@ -25,9 +25,7 @@ namespace Program.Tests.VelleVanMessages
         // a payload with every plain field set away from its default
         static object Payload(Type t)
         {
-            object o;
-            try { o = Activator.CreateInstance(t, true); }
-            catch (TargetInvocationException) { o = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(t); } // a Win32 call in the ctor
+            object o = Activator.CreateInstance(t, true);
 
             foreach (FieldInfo f in t.GetFields(BindingFlags.Public | BindingFlags.Instance))
             {

@@ -4,7 +4,7 @@ using System.Text;
 using NUnit.Framework;
 using VelleVan;
 
-namespace VelleVanRest.Tests
+namespace Program.Tests.VelleVanRest
 {
     [SiCLuaAutoRegister("vvtest")]
     public class LuaGlueSample
@@ -23,6 +23,7 @@ namespace VelleVanRest.Tests
         public static LuaVec operator +(LuaVec a, LuaVec b) { return new LuaVec(a.X + b.X); }
     }
 
+    [TestFixture]
     public class LuaGlueTests
     {
         // The Lua engine of the native runtime (stand-in): calls a registered glue function by name.
@@ -41,7 +42,7 @@ namespace VelleVanRest.Tests
             glue.AddAll(typeof(SiCLuaClrFunctions).Assembly);
 
             Assert.AreEqual(new object[] { 42.0 }, Lua("Call", "vvtest.Twice", new object[] { 21.0 }));
-            Assert.IsFalse((bool)typeof(SiCLuaGlueCollection).Assembly.GetType("SiCRTLua").GetMethod("IsRegistered", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { "vvtest.9bad" }));
+            Assert.Throws<SiCLuaException>(() => Lua("Call", "vvtest.9bad", new object[0]));
 
             var sb = (StringBuilder)Lua("Call", "dotnet.New", new object[] { typeof(StringBuilder), "ab" })[0];
             Lua("Call", "dotnet.Invoke", new object[] { sb, "Append", "c" });

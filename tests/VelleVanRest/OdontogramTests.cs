@@ -1,8 +1,9 @@
 using NUnit.Framework;
 using VelleVan;
 
-namespace VelleVanRest.Tests
+namespace Program.Tests.VelleVanRest
 {
+    [TestFixture]
     public class OdontogramTests
     {
         [Test]

@@ -4,8 +4,9 @@ using NUnit.Framework;
 using VelleVan;
 using VelleVan.Consts;
 
-namespace VelleVanRest.Tests
+namespace Program.Tests.VelleVanRest
 {
+    [TestFixture]
     public class WorkIndicatorTests
     {
         [Test]

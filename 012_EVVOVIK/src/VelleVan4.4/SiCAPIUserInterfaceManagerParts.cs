@@ -22,7 +22,7 @@ namespace VelleVan
         {
             try
             {
-                ((Delegate)_delegate)(SiCRTUserInterface.ToManaged<Consts.SiSUserNotificationData>(rData));
+                ((Delegate)_delegate)(SiCRTMessageBus.To<Consts.SiSUserNotificationData>(rData));
             }
             catch (Exception exception)
             {
@@ -48,7 +48,7 @@ namespace VelleVan
         {
             try
             {
-                ((Delegate)_delegate)(SiCRTUserInterface.ToManaged<Consts.SiSSystemInformationManagerData>(rData));
+                ((Delegate)_delegate)(SiCRTMessageBus.To<Consts.SiSSystemInformationManagerData>(rData));
             }
             catch (Exception exception)
             {

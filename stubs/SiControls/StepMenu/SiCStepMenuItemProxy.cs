@@ -1,5 +1,5 @@
 // Stand-in for SiControls.StepMenu.SiCStepMenuItemProxy<T> of the maker's SiControls library (not available):
-// one entry of a step menu, with its state and the commands its buttons run.
+// one entry of a step menu and the commands its buttons run.
 using System.Windows.Input;
 using System.Windows.Media;
 
@@ -10,15 +10,9 @@ namespace SiControls.StepMenu
         public SiCStepMenuItemProxy(T key, T commandKey, SiEStatebarStates state)
         {
             Key = key;
-            CommandKey = commandKey;
-            State = state;
         }
 
         public T Key { get; }
-
-        public T CommandKey { get; }
-
-        public SiEStatebarStates State { get; }
 
         public bool IsSelected { get; set; }
         public bool IsEnabled { get; set; }

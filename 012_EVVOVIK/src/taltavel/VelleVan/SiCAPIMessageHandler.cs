@@ -88,12 +88,6 @@ namespace VelleVan
       Post();
     }
 
-    // synchronously send a typed message to the RT
-    public virtual unsafe void Send(TData data)
-    {
-      m_pMessage = SiCRTMessageBus.Build(m_pMessage, data);
-      Send();
-    }
     public delegate void MsgDelegate(TData data);
     #region inner
     private MsgDelegate messageArrived;

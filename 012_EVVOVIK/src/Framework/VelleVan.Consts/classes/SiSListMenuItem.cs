@@ -2,9 +2,9 @@ using System;
 
 namespace VelleVan.Consts
 {
-  [Serializable]
-  public partial class SiSListMenuItem
-  {
-    public SiEListMenuItemFunction eMenuItemFunction;
-  }
+    [Serializable]
+    public partial class SiSListMenuItem
+    {
+        public SiEListMenuItemFunction eMenuItemFunction;
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum ESCENETYPES
-  {
-    kSCENETYPES_D3DIMAGESCENE = 0,
-  }
+    public enum ESCENETYPES
+    {
+        kSCENETYPES_D3DIMAGESCENE = 0,
+    }
 }

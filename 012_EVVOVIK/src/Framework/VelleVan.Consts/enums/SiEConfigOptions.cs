@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEConfigOptions
-  {
-    eCO_OdontogramUSA = 0,
-  }
+    public enum SiEConfigOptions
+    {
+        eCO_OdontogramUSA = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEConfigParameters
-  {
-    eCP_Unknown = 0,
-  }
+    public enum SiEConfigParameters
+    {
+        eCP_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEConfigService
-  {
-    eCS_Unknown = 0,
-  }
+    public enum SiEConfigService
+    {
+        eCS_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEControlTarget
-  {
-    eCT_Unknown = 0,
-  }
+    public enum SiEControlTarget
+    {
+        eCT_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEControlTargetKind
-  {
-    eCTK_Unknown = 0,
-  }
+    public enum SiEControlTargetKind
+    {
+        eCTK_Unknown = 0,
+    }
 }

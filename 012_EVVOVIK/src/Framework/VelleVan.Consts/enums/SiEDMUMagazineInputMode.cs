@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEDMUMagazineInputMode
-  {
-    eDMIM_Unknown = 0,
-  }
+    public enum SiEDMUMagazineInputMode
+    {
+        eDMIM_Unknown = 0,
+    }
 }

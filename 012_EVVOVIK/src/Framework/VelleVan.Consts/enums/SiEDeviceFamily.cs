@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEDeviceFamily
-  {
-    eDF_Ignore = 0,
-  }
+    public enum SiEDeviceFamily
+    {
+        eDF_Ignore = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEDeviceStatus
-  {
-    eDS_Ignore = 0,
-  }
+    public enum SiEDeviceStatus
+    {
+        eDS_Ignore = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEDeviceStatusIcon
-  {
-    eDSI_Ignore = 0,
-  }
+    public enum SiEDeviceStatusIcon
+    {
+        eDSI_Ignore = 0,
+    }
 }

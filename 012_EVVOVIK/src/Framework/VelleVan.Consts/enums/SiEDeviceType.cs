@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEDeviceType
-  {
-    eDT_Ignore = 0,
-  }
+    public enum SiEDeviceType
+    {
+        eDT_Ignore = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEDialogType
-  {
-    eDLT_Unknown = 0,
-  }
+    public enum SiEDialogType
+    {
+        eDLT_Unknown = 0,
+    }
 }

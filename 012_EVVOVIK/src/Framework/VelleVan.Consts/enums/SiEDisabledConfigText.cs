@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEDisabledConfigText
-  {
-    eDCT_Unknown = 0,
-  }
+    public enum SiEDisabledConfigText
+    {
+        eDCT_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEDisabledToolTip
-  {
-    eDTT_Ignore = 0,
-  }
+    public enum SiEDisabledToolTip
+    {
+        eDTT_Ignore = 0,
+    }
 }

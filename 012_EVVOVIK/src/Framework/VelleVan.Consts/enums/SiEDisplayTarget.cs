@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEDisplayTarget
-  {
-    eDT_Unknown = 0,
-  }
+    public enum SiEDisplayTarget
+    {
+        eDT_Unknown = 0,
+    }
 }

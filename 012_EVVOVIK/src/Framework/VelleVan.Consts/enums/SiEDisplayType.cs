@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEDisplayType
-  {
-    eDT_Unknown = 0,
-  }
+    public enum SiEDisplayType
+    {
+        eDT_Unknown = 0,
+    }
 }

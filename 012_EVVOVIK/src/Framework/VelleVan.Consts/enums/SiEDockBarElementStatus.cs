@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEDockBarElementStatus
-  {
-    eDBES_Ignore = 0,
-  }
+    public enum SiEDockBarElementStatus
+    {
+        eDBES_Ignore = 0,
+    }
 }

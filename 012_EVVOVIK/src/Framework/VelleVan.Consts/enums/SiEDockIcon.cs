@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEDockIcon
-  {
-    eDI_Unknown = 0,
-  }
+    public enum SiEDockIcon
+    {
+        eDI_Unknown = 0,
+    }
 }

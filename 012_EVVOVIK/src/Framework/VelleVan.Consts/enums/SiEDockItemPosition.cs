@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEDockItemPosition
-  {
-    eDIP_Unknown = 0,
-  }
+    public enum SiEDockItemPosition
+    {
+        eDIP_Unknown = 0,
+    }
 }

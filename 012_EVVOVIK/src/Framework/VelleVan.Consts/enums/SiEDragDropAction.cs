@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEDragDropAction
-  {
-    eDDA_Unknown = 0,
-  }
+    public enum SiEDragDropAction
+    {
+        eDDA_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEDragDropEffect
-  {
-    eDDE_Unknown = 0,
-  }
+    public enum SiEDragDropEffect
+    {
+        eDDE_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEDragDropTarget
-  {
-    eDDT_Unknown = 0,
-  }
+    public enum SiEDragDropTarget
+    {
+        eDDT_Unknown = 0,
+    }
 }

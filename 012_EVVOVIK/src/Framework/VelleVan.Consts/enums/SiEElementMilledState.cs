@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEElementMilledState
-  {
-    eEMS_Unknown = 0,
-  }
+    public enum SiEElementMilledState
+    {
+        eEMS_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEExtendedConfigInfo
-  {
-    eECI_Unknown = 0,
-  }
+    public enum SiEExtendedConfigInfo
+    {
+        eECI_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEExtractionUnits
-  {
-    eEU_Unknown = 0,
-  }
+    public enum SiEExtractionUnits
+    {
+        eEU_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEFeaturePoint
-  {
-    eFP_Unknown = 0,
-  }
+    public enum SiEFeaturePoint
+    {
+        eFP_Unknown = 0,
+    }
 }

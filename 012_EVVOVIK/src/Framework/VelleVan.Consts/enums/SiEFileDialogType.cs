@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEFileDialogType
-  {
-    eFDT_Unknown = 0,
-  }
+    public enum SiEFileDialogType
+    {
+        eFDT_Unknown = 0,
+    }
 }

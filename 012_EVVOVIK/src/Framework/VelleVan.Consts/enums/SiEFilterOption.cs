@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEFilterOption
-  {
-    eFO_Unknown = 0,
-  }
+    public enum SiEFilterOption
+    {
+        eFO_Unknown = 0,
+    }
 }

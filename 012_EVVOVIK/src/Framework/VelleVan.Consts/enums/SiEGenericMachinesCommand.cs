@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEGenericMachinesCommand
-  {
-    eGMC_Unknown = 0,
-  }
+    public enum SiEGenericMachinesCommand
+    {
+        eGMC_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEGroupMode
-  {
-    eGM_Ignore = 0,
-  }
+    public enum SiEGroupMode
+    {
+        eGM_Ignore = 0,
+    }
 }

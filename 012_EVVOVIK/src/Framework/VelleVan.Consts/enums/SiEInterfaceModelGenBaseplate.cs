@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEInterfaceModelGenBaseplate
-  {
-    eIMGB_Unknown = 0,
-  }
+    public enum SiEInterfaceModelGenBaseplate
+    {
+        eIMGB_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEInterfaces
-  {
-    eI_Ignore = 0,
-  }
+    public enum SiEInterfaces
+    {
+        eI_Ignore = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEJobListMessageMode
-  {
-    eJLMM_Unknown = 0,
-  }
+    public enum SiEJobListMessageMode
+    {
+        eJLMM_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiELegendFunction
-  {
-    eLF_Unknown = 0,
-  }
+    public enum SiELegendFunction
+    {
+        eLF_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiELegendTargetType
-  {
-    eLTT_Unknown = 0,
-  }
+    public enum SiELegendTargetType
+    {
+        eLTT_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiELegendType
-  {
-    eLT_Unknown = 0,
-  }
+    public enum SiELegendType
+    {
+        eLT_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEListControlType
-  {
-    eLCT_Unknown = 0,
-  }
+    public enum SiEListControlType
+    {
+        eLCT_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEListMenuItemFunction
-  {
-    eLMIF_None = 0,
-  }
+    public enum SiEListMenuItemFunction
+    {
+        eLMIF_None = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEListType
-  {
-    eLST_Unknown = 0,
-  }
+    public enum SiEListType
+    {
+        eLST_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEMCXLAction
-  {
-    eMCXLA_Unknown = 0,
-  }
+    public enum SiEMCXLAction
+    {
+        eMCXLA_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEMachineControlType
-  {
-    eMCT_Unknown = 0,
-  }
+    public enum SiEMachineControlType
+    {
+        eMCT_Unknown = 0,
+    }
 }

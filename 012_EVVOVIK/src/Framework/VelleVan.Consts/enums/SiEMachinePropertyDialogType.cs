@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEMachinePropertyDialogType
-  {
-    eMPDT_Unknown = 0,
-  }
+    public enum SiEMachinePropertyDialogType
+    {
+        eMPDT_Unknown = 0,
+    }
 }

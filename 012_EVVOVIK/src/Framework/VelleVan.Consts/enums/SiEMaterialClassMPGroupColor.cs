@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEMaterialClassMPGroupColor
-  {
-    eMCMPGC_Unknown = 0,
-  }
+    public enum SiEMaterialClassMPGroupColor
+    {
+        eMCMPGC_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEMenuItemCommand
-  {
-    eMIC_Unknown = 0,
-  }
+    public enum SiEMenuItemCommand
+    {
+        eMIC_Unknown = 0,
+    }
 }

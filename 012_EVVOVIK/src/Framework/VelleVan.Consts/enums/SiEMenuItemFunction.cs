@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEMenuItemFunction
-  {
-    eMIF_None = 0,
-  }
+    public enum SiEMenuItemFunction
+    {
+        eMIF_None = 0,
+    }
 }

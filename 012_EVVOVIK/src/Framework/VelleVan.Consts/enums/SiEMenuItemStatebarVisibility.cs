@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEMenuItemStatebarVisibility
-  {
-    eMISV_Unknown = 0,
-  }
+    public enum SiEMenuItemStatebarVisibility
+    {
+        eMISV_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEMenuTarget
-  {
-    eMT_Unknown = 0,
-  }
+    public enum SiEMenuTarget
+    {
+        eMT_Unknown = 0,
+    }
 }

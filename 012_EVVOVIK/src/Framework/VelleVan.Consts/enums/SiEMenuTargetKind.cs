@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEMenuTargetKind
-  {
-    eMTK_Unknown = 0,
-  }
+    public enum SiEMenuTargetKind
+    {
+        eMTK_Unknown = 0,
+    }
 }

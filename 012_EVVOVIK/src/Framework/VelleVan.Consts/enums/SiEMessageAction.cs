@@ -1,8 +1,8 @@
 namespace VelleVan.Consts
 {
-  public enum SiEMessageAction
-  {
-    eMA_None = 0,
-    eMA_Create = 1,
-  }
+    public enum SiEMessageAction
+    {
+        eMA_None = 0,
+        eMA_Create = 1,
+    }
 }

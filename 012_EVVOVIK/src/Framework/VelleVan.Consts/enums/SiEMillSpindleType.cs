@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEMillSpindleType
-  {
-    eMST_Unknown = 0,
-  }
+    public enum SiEMillSpindleType
+    {
+        eMST_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEModelAnalysisItemType
-  {
-    eMAIT_Unknown = 0,
-  }
+    public enum SiEModelAnalysisItemType
+    {
+        eMAIT_Unknown = 0,
+    }
 }

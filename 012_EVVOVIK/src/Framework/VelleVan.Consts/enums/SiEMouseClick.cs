@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEMouseClick
-  {
-    eMC_Unknown = 0,
-  }
+    public enum SiEMouseClick
+    {
+        eMC_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEMultiBlockAdapterItemState
-  {
-    eMBAIS_Unknown = 0,
-  }
+    public enum SiEMultiBlockAdapterItemState
+    {
+        eMBAIS_Unknown = 0,
+    }
 }

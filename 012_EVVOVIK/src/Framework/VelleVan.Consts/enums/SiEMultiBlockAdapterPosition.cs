@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEMultiBlockAdapterPosition
-  {
-    eMBAP_Unknown = 0,
-  }
+    public enum SiEMultiBlockAdapterPosition
+    {
+        eMBAP_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEMultiBlockAdapterType
-  {
-    eMBAT_Unknown = 0,
-  }
+    public enum SiEMultiBlockAdapterType
+    {
+        eMBAT_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiENewMillBurSet
-  {
-    eNMBS_Ignore = 0,
-  }
+    public enum SiENewMillBurSet
+    {
+        eNMBS_Ignore = 0,
+    }
 }

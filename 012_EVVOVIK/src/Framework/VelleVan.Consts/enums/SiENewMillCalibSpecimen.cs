@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiENewMillCalibSpecimen
-  {
-    eNMCS_Ignore = 0,
-  }
+    public enum SiENewMillCalibSpecimen
+    {
+        eNMCS_Ignore = 0,
+    }
 }

@@ -1,8 +1,8 @@
 namespace VelleVan.Consts
 {
-  public enum SiENewMillChangeOptions
-  {
-    eNMCO_None = 0,
-    eNMCO_Ignore = 1,
-  }
+    public enum SiENewMillChangeOptions
+    {
+        eNMCO_None = 0,
+        eNMCO_Ignore = 1,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiENewMillChangeResponseAction
-  {
-    eNMCRA_None = 0,
-  }
+    public enum SiENewMillChangeResponseAction
+    {
+        eNMCRA_None = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiENewMillContextTarget
-  {
-    eNMCT_InstrumentsChange = 0,
-  }
+    public enum SiENewMillContextTarget
+    {
+        eNMCT_InstrumentsChange = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiENewMillContextTargetKind
-  {
-    eNMCTK_MillDevice = 0,
-  }
+    public enum SiENewMillContextTargetKind
+    {
+        eNMCTK_MillDevice = 0,
+    }
 }

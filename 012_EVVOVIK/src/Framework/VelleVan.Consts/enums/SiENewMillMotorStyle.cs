@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiENewMillMotorStyle
-  {
-    eNMMS_Ignore = 0,
-  }
+    public enum SiENewMillMotorStyle
+    {
+        eNMMS_Ignore = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiENewMillSelectionListType
-  {
-    eNMSLT_Ignore = 0,
-  }
+    public enum SiENewMillSelectionListType
+    {
+        eNMSLT_Ignore = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiENewMillSelectionTarget
-  {
-    eNMST_None = 0,
-  }
+    public enum SiENewMillSelectionTarget
+    {
+        eNMST_None = 0,
+    }
 }

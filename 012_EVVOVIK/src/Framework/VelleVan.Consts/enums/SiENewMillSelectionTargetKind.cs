@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiENewMillSelectionTargetKind
-  {
-    eNMSTK_None = 0,
-  }
+    public enum SiENewMillSelectionTargetKind
+    {
+        eNMSTK_None = 0,
+    }
 }

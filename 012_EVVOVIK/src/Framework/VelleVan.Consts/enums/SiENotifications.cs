@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiENotifications
-  {
-    eN_Unknown = 0,
-  }
+    public enum SiENotifications
+    {
+        eN_Unknown = 0,
+    }
 }

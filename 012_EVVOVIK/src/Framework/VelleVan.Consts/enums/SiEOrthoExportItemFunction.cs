@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEOrthoExportItemFunction
-  {
-    eOEIF_Unknown = 0,
-  }
+    public enum SiEOrthoExportItemFunction
+    {
+        eOEIF_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEParameterControlType
-  {
-    ePCT_Unknown = 0,
-  }
+    public enum SiEParameterControlType
+    {
+        ePCT_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEParameterGroup
-  {
-    ePG_Unknown = 0,
-  }
+    public enum SiEParameterGroup
+    {
+        ePG_Unknown = 0,
+    }
 }

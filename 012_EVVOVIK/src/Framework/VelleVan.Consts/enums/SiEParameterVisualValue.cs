@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEParameterVisualValue
-  {
-    ePVV_Unknown = 0,
-  }
+    public enum SiEParameterVisualValue
+    {
+        ePVV_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEPixelFormat
-  {
-    ePF_Unknown = 0,
-  }
+    public enum SiEPixelFormat
+    {
+        ePF_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEPresetCommand
-  {
-    ePC_Unknown = 0,
-  }
+    public enum SiEPresetCommand
+    {
+        ePC_Unknown = 0,
+    }
 }

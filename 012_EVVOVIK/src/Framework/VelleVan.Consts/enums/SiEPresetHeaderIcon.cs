@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEPresetHeaderIcon
-  {
-    ePHI_Unknown = 0,
-  }
+    public enum SiEPresetHeaderIcon
+    {
+        ePHI_Unknown = 0,
+    }
 }

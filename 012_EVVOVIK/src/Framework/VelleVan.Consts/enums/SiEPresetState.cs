@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEPresetState
-  {
-    ePS_Unknown = 0,
-  }
+    public enum SiEPresetState
+    {
+        ePS_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEProductType
-  {
-    ePT_Unknown = 0,
-  }
+    public enum SiEProductType
+    {
+        ePT_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEResponseType
-  {
-    eRT_Ignore = 0,
-  }
+    public enum SiEResponseType
+    {
+        eRT_Ignore = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiERestorationElementLayer
-  {
-    eREL_Ignore = 0,
-  }
+    public enum SiERestorationElementLayer
+    {
+        eREL_Ignore = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiERestorationMode
-  {
-    eRM_Ignore = 0,
-  }
+    public enum SiERestorationMode
+    {
+        eRM_Ignore = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiESelectionClickType
-  {
-    eSCT_Unknown = 0,
-  }
+    public enum SiESelectionClickType
+    {
+        eSCT_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiESelectionListSortType
-  {
-    eSLST_Unknown = 0,
-  }
+    public enum SiESelectionListSortType
+    {
+        eSLST_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiESelectionListType
-  {
-    eSLT_Unknown = 0,
-  }
+    public enum SiESelectionListType
+    {
+        eSLT_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiESelectionTarget
-  {
-    eST_Unknown = 0,
-  }
+    public enum SiESelectionTarget
+    {
+        eST_Unknown = 0,
+    }
 }

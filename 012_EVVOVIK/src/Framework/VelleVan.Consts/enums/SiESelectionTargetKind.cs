@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiESelectionTargetKind
-  {
-    eST_Unknown = 0,
-  }
+    public enum SiESelectionTargetKind
+    {
+        eST_Unknown = 0,
+    }
 }

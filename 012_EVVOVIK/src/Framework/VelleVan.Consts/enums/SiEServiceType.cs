@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEServiceType
-  {
-    eST_Ignore = 0,
-  }
+    public enum SiEServiceType
+    {
+        eST_Ignore = 0,
+    }
 }

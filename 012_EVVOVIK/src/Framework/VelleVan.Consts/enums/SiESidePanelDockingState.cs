@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiESidePanelDockingState
-  {
-    eSPDS_Ignore = 0,
-  }
+    public enum SiESidePanelDockingState
+    {
+        eSPDS_Ignore = 0,
+    }
 }

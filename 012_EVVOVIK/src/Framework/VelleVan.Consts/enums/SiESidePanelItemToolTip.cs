@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiESidePanelItemToolTip
-  {
-    eSPITT_Ignore = 0,
-  }
+    public enum SiESidePanelItemToolTip
+    {
+        eSPITT_Ignore = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEStackDisplayType
-  {
-    eSDT_Unknown = 0,
-  }
+    public enum SiEStackDisplayType
+    {
+        eSDT_Unknown = 0,
+    }
 }

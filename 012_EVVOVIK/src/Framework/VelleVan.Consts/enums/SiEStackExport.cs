@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEStackExport
-  {
-    eSE_Unknown = 0,
-  }
+    public enum SiEStackExport
+    {
+        eSE_Unknown = 0,
+    }
 }

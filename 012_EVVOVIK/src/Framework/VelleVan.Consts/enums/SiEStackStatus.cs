@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEStackStatus
-  {
-    eSS_Ignore = 0,
-  }
+    public enum SiEStackStatus
+    {
+        eSS_Ignore = 0,
+    }
 }

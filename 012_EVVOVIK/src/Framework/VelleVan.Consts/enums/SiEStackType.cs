@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEStackType
-  {
-    eSTT_Unknown = 0,
-  }
+    public enum SiEStackType
+    {
+        eSTT_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEStatusIcon
-  {
-    eSI_Ignore = 0,
-  }
+    public enum SiEStatusIcon
+    {
+        eSI_Ignore = 0,
+    }
 }

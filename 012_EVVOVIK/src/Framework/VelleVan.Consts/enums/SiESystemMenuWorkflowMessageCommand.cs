@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiESystemMenuWorkflowMessageCommand
-  {
-    eSMWMC_Unknown = 0,
-  }
+    public enum SiESystemMenuWorkflowMessageCommand
+    {
+        eSMWMC_Unknown = 0,
+    }
 }

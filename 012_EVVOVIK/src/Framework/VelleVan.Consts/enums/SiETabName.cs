@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiETabName
-  {
-    eTN_Unknown = 0,
-  }
+    public enum SiETabName
+    {
+        eTN_Unknown = 0,
+    }
 }

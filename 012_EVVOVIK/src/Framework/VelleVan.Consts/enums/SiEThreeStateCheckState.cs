@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEThreeStateCheckState
-  {
-    eTSCS_Ignore = 0,
-  }
+    public enum SiEThreeStateCheckState
+    {
+        eTSCS_Ignore = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEThumbnailSelectionType
-  {
-    eTST_Unknown = 0,
-  }
+    public enum SiEThumbnailSelectionType
+    {
+        eTST_Unknown = 0,
+    }
 }

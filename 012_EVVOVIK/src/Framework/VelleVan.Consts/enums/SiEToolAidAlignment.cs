@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEToolAidAlignment
-  {
-    eTAA_Vertical = 0,
-  }
+    public enum SiEToolAidAlignment
+    {
+        eTAA_Vertical = 0,
+    }
 }

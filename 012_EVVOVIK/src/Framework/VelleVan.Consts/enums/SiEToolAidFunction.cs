@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEToolAidFunction
-  {
-    eTAF_Unknown = 0,
-  }
+    public enum SiEToolAidFunction
+    {
+        eTAF_Unknown = 0,
+    }
 }

@@ -1,8 +1,8 @@
 namespace VelleVan.Consts
 {
-  public enum SiEToolAidItemType
-  {
-    eTAIT_Unknown = 0,
-    eTAIT_AdminToolAid = 1,
-  }
+    public enum SiEToolAidItemType
+    {
+        eTAIT_Unknown = 0,
+        eTAIT_AdminToolAid = 1,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEToothBurStatus
-  {
-    eTBS_Ignore = 0,
-  }
+    public enum SiEToothBurStatus
+    {
+        eTBS_Ignore = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEToothSelectorElementSelectionMode
-  {
-    eTSESM_Ignore = 0,
-  }
+    public enum SiEToothSelectorElementSelectionMode
+    {
+        eTSESM_Ignore = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEToothSelectorMessageMode
-  {
-    eTSMM_Ignore = 0,
-  }
+    public enum SiEToothSelectorMessageMode
+    {
+        eTSMM_Ignore = 0,
+    }
 }

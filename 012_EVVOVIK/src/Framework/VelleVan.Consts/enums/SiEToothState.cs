@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEToothState
-  {
-    eTS_Unknown = 0,
-  }
+    public enum SiEToothState
+    {
+        eTS_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEViewOptionsItemType
-  {
-    eVOIT_Unknown = 0,
-  }
+    public enum SiEViewOptionsItemType
+    {
+        eVOIT_Unknown = 0,
+    }
 }

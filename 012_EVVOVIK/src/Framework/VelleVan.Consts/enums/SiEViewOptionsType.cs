@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEViewOptionsType
-  {
-    eVOT_Unknown = 0,
-  }
+    public enum SiEViewOptionsType
+    {
+        eVOT_Unknown = 0,
+    }
 }

@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum SiEVolumeImportAction
-  {
-    eVIA_Unknown = 0,
-  }
+    public enum SiEVolumeImportAction
+    {
+        eVIA_Unknown = 0,
+    }
 }

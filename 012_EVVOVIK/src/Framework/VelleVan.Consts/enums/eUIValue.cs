@@ -1,7 +1,7 @@
 namespace VelleVan.Consts
 {
-  public enum eUIValue
-  {
-    eUIV_Undefined = 0,
-  }
+    public enum eUIValue
+    {
+        eUIV_Undefined = 0,
+    }
 }

@@ -8,6 +8,7 @@ namespace VelleVan
     public class SiCAPIMessageWFAShortcutAction : SiCAPIMessageHandler<SiSMessageWFAShortcutActionData>
     {
         public unsafe delegate void MsgProxy(SiCRTMessageWFAShortcutAction* rMessage);
+        public delegate void MsgDelegate(SiSMessageWFAShortcutActionData rData);
 
         protected override unsafe Delegate CreateProxy()
         {
