@@ -25,7 +25,20 @@ namespace EvvovikConnect
         static void Subscribe<TData>(SiCAPIMessageHandler<TData> handler)
         {
             string name = SiCRTMessageBus.NameOf(handler.GetType());
-            handler.MessageArrived += data => Console.WriteLine("{0} arrived: {1}", name, SiCRTMessageBus.ToXml(data));
+            handler.MessageArrived += data => Console.WriteLine("{0} arrived: {1}", name, Print(data));
+        }
+
+        // the XML of a payload; its fields where XML can't write one (an enum field holding a value its enum doesn't name)
+        static string Print(object data)
+        {
+            try
+            {
+                return SiCRTMessageBus.ToXml(data);
+            }
+            catch (InvalidOperationException)
+            {
+                return string.Join(" ", data.GetType().GetFields().Select(f => f.Name + "=" + f.GetValue(data)));
+            }
         }
 
         static void ExecuteRuntimeCommand(string command, string line)
@@ -46,7 +59,7 @@ namespace EvvovikConnect
             SiCRTMessageBus.PostXml(words[1], words[2]);
             foreach (var posted in SiCRTMessageBus.TakePosted())
             {
-                Console.WriteLine("runtime received {0}: {1}", posted.Key, SiCRTMessageBus.ToXml(posted.Value));
+                Console.WriteLine("runtime received {0}: {1}", posted.Key, Print(posted.Value));
             }
         }
     }

@@ -18,6 +18,7 @@ public static unsafe class SiCRTMessageBus
 
     private static readonly Dictionary<string, Entry> proxies = new Dictionary<string, Entry>(StringComparer.OrdinalIgnoreCase);
     private static readonly List<KeyValuePair<string, object>> posted = new List<KeyValuePair<string, object>>();
+    private static readonly Dictionary<Type, XmlSerializer> serializers = new Dictionary<Type, XmlSerializer>();
     [ThreadStatic] private static List<IntPtr> temporaries;
 
     // the C++ host called these messages' callbacks with (element, bEnableWindow[, bIsVisible]) instead of a message
@@ -97,7 +98,7 @@ public static unsafe class SiCRTMessageBus
     {
         Type t = DataTypeOf(name);
         if (t == null) return false;
-        return Dispatch(name, new XmlSerializer(t).Deserialize(new StringReader(xml)));
+        return Dispatch(name, SerializerOf(t).Deserialize(new StringReader(xml)));
     }
 
     /// <summary>
@@ -113,7 +114,7 @@ public static unsafe class SiCRTMessageBus
         if (message == null) throw new ArgumentException("no message " + name, nameof(name));
         string root = System.Xml.Linq.XElement.Parse(xml).Name.LocalName;
         Type type = root == "string" ? typeof(string) : asm.GetType("VelleVan.Consts." + root, true);
-        object value = new XmlSerializer(type).Deserialize(new StringReader(xml));
+        object value = SerializerOf(type).Deserialize(new StringReader(xml));
         var msg = message.IsSubclassOf(typeof(VelleVan.SiCAPIMessageHandlerBase))
             ? VelleVan.SiCAPIMessageManager.Instance.GetHandler(message) : (VelleVan.SiCAPIMessageBase)Activator.CreateInstance(message);
         msg.Post(value);
@@ -137,8 +138,24 @@ public static unsafe class SiCRTMessageBus
     {
         if (payload == null) return "";
         var w = new StringWriter();
-        new XmlSerializer(payload.GetType()).Serialize(w, payload);
+        SerializerOf(payload.GetType()).Serialize(w, payload);
         return w.ToString();
+    }
+
+    // the XML form of a payload type leaves out its IntPtr fields (native pointers and handles)
+    private static XmlSerializer SerializerOf(Type type)
+    {
+        lock (serializers)
+        {
+            if (!serializers.TryGetValue(type, out XmlSerializer serializer))
+            {
+                var overrides = new XmlAttributeOverrides();
+                foreach (FieldInfo f in type.GetFields())
+                    if (f.FieldType == typeof(IntPtr)) overrides.Add(f.DeclaringType, f.Name, new XmlAttributes { XmlIgnore = true });
+                serializers[type] = serializer = new XmlSerializer(type, overrides);
+            }
+            return serializer;
+        }
     }
 
     // receives a message posted (or sent) by the GUI: the RT takes the payload the message carries

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using System.Reflection;
-using System.Xml.Serialization;
 using NUnit.Framework;
 using VelleVan;
 using VelleVan.Consts;
@@ -34,27 +33,29 @@ namespace Program.Tests.VelleVanMessages
                 else if (ft == typeof(bool)) f.SetValue(o, true);
                 else if (ft == typeof(int) || ft == typeof(uint) || ft == typeof(double) || ft == typeof(float)) f.SetValue(o, Convert.ChangeType(7, ft));
                 else if (ft.IsEnum && Enum.GetValues(ft).Length > 0) f.SetValue(o, Enum.GetValues(ft).GetValue(Enum.GetValues(ft).Length - 1));
+                else if (typeof(SiCGuiElementKeyBase).IsAssignableFrom(ft))
+                {
+                    var key = (SiCGuiElementKeyBase)Activator.CreateInstance(ft);
+                    key.Init(3, 2, "k-" + f.Name);
+                    f.SetValue(o, key);
+                }
             }
             return o;
         }
 
-        // XML as the host reads it; field by field where the payload holds what XML can't carry (IntPtr)
+        // XML as the host reads it; an empty list or string reads as a missing one
         static string Text(object o)
         {
-            try { return SiCRTMessageBus.ToXml(o); }
-            catch (InvalidOperationException) { return string.Join(";", o.GetType().GetFields().Select(f => f.Name + "=" + f.GetValue(o))); }
+            var doc = XDocument.Parse(SiCRTMessageBus.ToXml(o));
+            doc.Root.Descendants().Where(e => !e.HasAttributes && !e.HasElements && e.Value.Length == 0).Remove();
+            return doc.ToString();
         }
 
-        // dispatch as the host does: XML of the payload; the object itself where XML can't carry it (IntPtr);
-        // gives what the handler must raise
-        static object Dispatch(string name, object payload)
-        {
-            string xml;
-            try { xml = SiCRTMessageBus.ToXml(payload); }
-            catch (InvalidOperationException) { Assert.IsTrue(SiCRTMessageBus.Dispatch(name, payload), name); return payload; }
-            Assert.IsTrue(SiCRTMessageBus.DispatchXml(name, xml), name);
-            return new XmlSerializer(payload.GetType()).Deserialize(new StringReader(xml));
-        }
+        // dispatch as the host does, the payload as XML
+        static void Dispatch(string name, object payload) => Assert.IsTrue(SiCRTMessageBus.DispatchXml(name, SiCRTMessageBus.ToXml(payload)), name);
+
+        static bool SameKeys(object sent, object got) => sent.GetType().GetFields()
+            .Where(f => typeof(SiCGuiElementKeyBase).IsAssignableFrom(f.FieldType)).All(f => Equals(f.GetValue(sent), f.GetValue(got)));
 
         static List<object> Subscribe<T>(SiCAPIMessageHandler<T> h, Action<T> also)
         {
@@ -86,12 +87,13 @@ namespace Program.Tests.VelleVanMessages
                 var handler = SiCAPIMessageManager.Instance.GetHandler(t);
                 var got = Listen(handler);
                 string name = SiCRTMessageBus.NameOf(t);
-                object sent = Dispatch(name, Payload(DataOf(t)));
+                object payload = Payload(DataOf(t));
+                Dispatch(name, payload);
 
                 // the RT hands EnableWindowLevel1 only the element (the int its conversion takes)
-                object expected = t == typeof(SiCAPIMessageGUIEnableWindowLevel1)
-                    ? new SWorkflowMessageMapLevel1Data { eElement = ((SWorkflowMessageMapLevel1Data)sent).eElement } : sent;
-                if (got.Count != 1 || Text(got[0]) != Text(expected))
+                string expected = t == typeof(SiCAPIMessageGUIEnableWindowLevel1)
+                    ? Text(new SWorkflowMessageMapLevel1Data { eElement = ((SWorkflowMessageMapLevel1Data)payload).eElement }) : Text(payload);
+                if (got.Count != 1 || Text(got[0]) != expected || !SameKeys(payload, got[0]))
                     failed.Add(name + ": " + (got.Count == 0 ? "nothing arrived" : Text(got[0])));
             }
             Assert.IsEmpty(failed);
