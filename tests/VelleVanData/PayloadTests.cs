@@ -40,7 +40,7 @@ namespace Program.Tests.VelleVanData
         }
 
         // empty lists and strings come back as empty, where they went out as null: the host reads both alike
-        static string Normalized(string xml)
+        internal static string Normalized(string xml)
         {
             var doc = XDocument.Parse(xml);
             doc.Root.Descendants().Where(e => !e.HasAttributes && !e.HasElements && e.Value.Length == 0).Remove();

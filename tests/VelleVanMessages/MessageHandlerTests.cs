@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Xml.Linq;
 using System.Reflection;
 using NUnit.Framework;
 using VelleVan;
@@ -44,12 +43,7 @@ namespace Program.Tests.VelleVanMessages
         }
 
         // XML as the host reads it; an empty list or string reads as a missing one
-        static string Text(object o)
-        {
-            var doc = XDocument.Parse(SiCRTMessageBus.ToXml(o));
-            doc.Root.Descendants().Where(e => !e.HasAttributes && !e.HasElements && e.Value.Length == 0).Remove();
-            return doc.ToString();
-        }
+        static string Text(object o) => VelleVanData.PayloadTests.Normalized(SiCRTMessageBus.ToXml(o));
 
         // dispatch as the host does, the payload as XML
         static void Dispatch(string name, object payload) => Assert.IsTrue(SiCRTMessageBus.DispatchXml(name, SiCRTMessageBus.ToXml(payload)), name);
