@@ -73,7 +73,7 @@ namespace ElleTorPortalController
             {
                 if (Application.Current != null && !Application.Current.Dispatcher.CheckAccess())
                 {
-                    Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Normal, (Action)(() =>
+                    Application.Current.Dispatcher.Invoke(DispatcherPriority.Normal, (Action)(() =>
                     {
                         StepMenuProxy.Items.Clear();
                     }));
@@ -186,6 +186,10 @@ namespace ElleTorPortalController
                             if (!string.IsNullOrEmpty(Item.Text))
                             {
                                 item.Data = Item.Text;
+                            }
+                            else if (Item.Data is string)
+                            {
+                                item.Data = Item.Data;
                             }
                             if (Item.Data != null && Item.Data.GetType().Equals(typeof(double)))
                             {
