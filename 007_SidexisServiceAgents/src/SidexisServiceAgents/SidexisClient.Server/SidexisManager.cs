@@ -444,7 +444,7 @@ namespace ServiceAgents
                     Log.Info("{0} s for this request {1}", difTime / 1000, requestUri);
                     return patientData;
                 }
-                catch (HttpRequestException e)
+                catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException)
                 {
                     var patientData = new CDtoPatientData { FirstName = e.Message, LastName = "ERROR" };
                     Log.Fatal(e);
