@@ -39,9 +39,8 @@ namespace LansaBex
         {
             int result1 = string.IsNullOrWhiteSpace(Username) ? 0 : Username.GetHashCode();
             int result2 = string.IsNullOrWhiteSpace(PasswordHash) ? 0 : PasswordHash.GetHashCode();
-            int result3 = UserType.GetHashCode();
 
-            return result1 ^ result2 ^ result3;
+            return result1 ^ result2;
         }
     }
 }
