@@ -7,7 +7,7 @@ namespace LansaBex
             OrderList,
         }
 
-        public SiEPortalChatEntry EntryPoint
+        public SiEPortalChatEntryPoint EntryPoint
         {
             get;
             set;

@@ -7,7 +7,7 @@ namespace LansaBex
             OverView,
         }
 
-        public SiEPortalConfigurationEntry EntryPoint
+        public SiEPortalEntryPoint EntryPoint
         {
             get;
             set;
