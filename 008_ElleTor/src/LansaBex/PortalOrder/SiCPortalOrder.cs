@@ -105,6 +105,7 @@ namespace LansaBex.PortalOrder
             public SiSPortalComRestorationElementFeatures m_infoFeatures { get; set; }
         }
 
+        [Serializable]
         public class SiSPortalComCaseInfo
         {
             public string m_sCaseID { get; set; }
