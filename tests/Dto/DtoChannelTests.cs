@@ -101,6 +101,7 @@ namespace Program.Tests.Dto
         {
             public SerializableDictionary<string, int> Counts { get; set; }
             public SerializableList<string> Names { get; set; }
+            public SerializableList<double> Values { get; set; }
             public SerializableDictionary<string, string> Empty { get; set; }
             public string After { get; set; }
         }
@@ -112,17 +113,22 @@ namespace Program.Tests.Dto
             {
                 Counts = new SerializableDictionary<string, int> { { "a", 1 }, { "b", 2 } },
                 Names = new SerializableList<string> { "x", "y" },
+                Values = new SerializableList<double> { 1.5 },
                 Empty = new SerializableDictionary<string, string>(),
                 After = "kept"
             };
             var serializer = new XmlSerializer(typeof(Document));
             var text = new StringWriter();
-            serializer.Serialize(text, doc);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { serializer.Serialize(text, doc); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
 
             var back = (Document)serializer.Deserialize(new StringReader(text.ToString()));
 
             CollectionAssert.AreEquivalent(doc.Counts, back.Counts);
             CollectionAssert.AreEqual(doc.Names, back.Names);
+            CollectionAssert.AreEqual(doc.Values, back.Values);
             Assert.IsEmpty(back.Empty);
             Assert.AreEqual("kept", back.After);
         }

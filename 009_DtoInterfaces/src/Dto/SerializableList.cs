@@ -44,7 +44,7 @@ namespace Dto
       foreach (var item in this)
       {
         writer.WriteStartElement("elt");
-        writer.WriteString(item.ToString());
+        writer.WriteValue(item);
         writer.WriteEndElement();
       }
     }
