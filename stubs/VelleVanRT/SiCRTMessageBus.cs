@@ -158,12 +158,15 @@ public static unsafe class SiCRTMessageBus
         }
     }
 
-    // receives a message posted (or sent) by the GUI: the RT takes the payload the message carries
+    // receives a message posted by the GUI: the RT takes the payload the message carries
     internal static void Post(string name, SiCRTMessageBase* msg)
     {
         object payload = msg == null ? null : (msg->m_pData != null ? Managed(msg->m_pData) : (object)msg->m_nValue);
         lock (posted) posted.Add(new KeyValuePair<string, object>(NameOf(name), payload));
     }
+
+    // receives a message sent by the GUI: the RT has taken it when Send returns, as with Post here
+    internal static void Send(string name, SiCRTMessageBase* msg) => Post(name, msg);
 
     internal static SiCRTMessageBase* NewMessage()
     {

@@ -17,7 +17,7 @@ namespace VelleVan
         /// </summary>
         public virtual unsafe void Send()
         {
-            SiCRTMessageBus.Post(SiCRTMessageBus.NameOf(GetType()), m_pMessage);
+            SiCRTMessageBus.Send(SiCRTMessageBus.NameOf(GetType()), m_pMessage);
         }
 
         /// <summary>
