@@ -13,6 +13,7 @@ namespace Program.Tests.VelleVanRest
             var hid = SiCAPIHIDDeviceManager.Instance;
             Assert.IsFalse(hid.Connect(IntPtr.Zero));
             Assert.IsTrue(hid.Connect((IntPtr)0x1234));
+            Assert.IsTrue(hid.IsInited());
             Assert.IsTrue(hid.IsDataEvaluationActive());
         }
     }

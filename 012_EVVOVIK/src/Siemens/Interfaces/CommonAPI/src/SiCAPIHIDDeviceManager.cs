@@ -30,6 +30,7 @@ namespace VelleVan
             {
                 HWND__* hGivenWindowHandle = (HWND__*)hMainWindow.ToPointer();
                 bRetVal = NativeModule.InitializeHIDDeviceManager(NativeModule.GetHIDDeviceManager(), hGivenWindowHandle);
+                m_bInited = bRetVal;
             }
             return bRetVal;
         }
