@@ -375,7 +375,7 @@ namespace VelleVan.Consts {
         }
 
         public override int GetHashCode() {
-            int hash = m_sTargetID.GetHashCode() + m_iTargetKind;
+            int hash = (m_sTargetID == null ? 0 : m_sTargetID.GetHashCode()) + m_iTargetKind;
             return m_iTarget + hash;
         }
 
