@@ -66,6 +66,9 @@ namespace Program.Tests.VelleVanRest
             var sum = (LuaVec)Lua("CallMethod", a, "__add", new object[] { new LuaVec(4) })[0];
             Assert.AreEqual(7.0, sum.X);
 
+            // Lua's garbage collector releases the object through the type's __gc function
+            Assert.IsEmpty(Lua("CallMethod", a, "__gc", new object[0]));
+
             Lua("Call", "dotnet.UnregisterType", new object[] { typeof(LuaVec) });
             Assert.Throws<SiCLuaException>(() => Lua("CallMethod", a, "get_X", new object[0]));
             glue.RemoveAll();

@@ -214,7 +214,7 @@ namespace VelleVan
 
         internal unsafe IntPtr GetLuaCallbackCDeclPointer()
         {
-            if (m_FunctionPointerCDecl == IntPtr.Zero && m_delegate != null)
+            if (m_FunctionPointerCDecl == IntPtr.Zero && (m_delegate != null || m_luaCallbackCDecl != null))
             {
                 if (m_luaCallbackCDecl == null)
                 {
