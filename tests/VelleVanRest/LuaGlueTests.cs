@@ -65,6 +65,11 @@ namespace Program.Tests.VelleVanRest
             Lua("CallMethod", a, "set_X", new object[] { 3.0 });
             var sum = (LuaVec)Lua("CallMethod", a, "__add", new object[] { new LuaVec(4) })[0];
             Assert.AreEqual(7.0, sum.X);
+            // an overloaded method called with one nil argument
+            Lua("Call", "dotnet.RegisterType", new object[] { typeof(StringBuilder) });
+            var sb = new StringBuilder("ab");
+            Assert.AreSame(sb, Lua("CallMethod", sb, "Append", new object[] { null })[0]);
+            Lua("Call", "dotnet.UnregisterType", new object[] { typeof(StringBuilder) });
 
             // Lua's garbage collector releases the object through the type's __gc function
             Assert.IsEmpty(Lua("CallMethod", a, "__gc", new object[0]));

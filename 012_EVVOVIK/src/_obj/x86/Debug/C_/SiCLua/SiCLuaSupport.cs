@@ -244,7 +244,7 @@ namespace VelleVan
         /// Evaluate a Type for each element in the list.
         /// </summary>
         /// <param name="params">A list with arguments.</param>
-        /// <returns>Return an array of types with the same count as the paramerter. or null if a value is nil.</returns>
+        /// <returns>Return an array of types with the same count as the paramerter; a nil value is typed as object.</returns>
         public Type[] GetTypes(object[] @params)
         {
             int count   = @params.Length;
@@ -254,15 +254,8 @@ namespace VelleVan
                 var param = @params[i];
                 if (param == null)
                 {
-                    if (types.Length != 1)
-                    {
-                        types[i] = typeof(object);
-                        continue;
-                    }
-                    else
-                    {
-                        return null;
-                    }
+                    types[i] = typeof(object);
+                    continue;
                 }
                 types[i] = param.GetType();
             }
