@@ -528,7 +528,15 @@ namespace galralix.cadcam.setuplauncher.Viewmodels
 
         private void doWork_PrepareUpdates(object sender, DoWorkEventArgs e)
         {
-            prepareResult = tryStopWindowsUpdateAgentService();
+            try
+            {
+                prepareResult = tryStopWindowsUpdateAgentService();
+            }
+            catch ( Exception ex )
+            {
+                logger.Error(ex, "Error while preparing the updates!");
+                prepareResult = false;
+            }
 
             if ( !prepareResult )
             {
