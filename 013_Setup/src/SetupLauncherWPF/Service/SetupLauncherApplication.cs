@@ -27,7 +27,7 @@ namespace galralix.cadcam.setuplauncher
     // cmdLine: Set by: parseCommandLine
     string cmdLine = string.Empty;
 
-    private int exitCode { get; set; }
+    private int exitCode { get; set; } = 1;
 
     // logger: Set by: initLogging
     private static Logger logger;
@@ -517,12 +517,14 @@ namespace galralix.cadcam.setuplauncher
     private void onCbaVisible(object sender, EventArgs e)
     {
       if (ewhSetupLauncher != null) ewhSetupLauncher.Close();
+      exitCode = 0;
       Application.Current.Dispatcher.InvokeShutdown();
     }
 
     private void onCbaTimeout(object sender, EventArgs e)
     {
       RegistryService.SetLauncherHandle();
+      exitCode = 0;
       Application.Current.Dispatcher.InvokeShutdown();
     }
 
