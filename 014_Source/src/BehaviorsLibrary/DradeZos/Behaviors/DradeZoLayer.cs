@@ -274,6 +274,8 @@ namespace PritaTia.Behavior
 			{
 				if (Sources != null)
 				{
+					Sources.CollectionChanged -= SourcesCollectionChanged;
+					Sources.CollectionChanged += SourcesCollectionChanged;
 					foreach (DradeZoSource item in Sources)
 					{
 						AddSourceInfo(item);
@@ -314,9 +316,9 @@ namespace PritaTia.Behavior
 			DeactivateWindowEvents();
 			DeactivateToolTipEvents();
 			
-			while (Sources.Count > 0)
+			foreach (DradeZoSource item in Sources)
 			{
-				Sources.RemoveAt(0);
+				RemoveSourceInfo(item);
 			}
 			Sources.CollectionChanged -= SourcesCollectionChanged;
 		}
@@ -635,7 +637,7 @@ namespace PritaTia.Behavior
 					}
 
 
-					if (IsInDifferentWindows(this, forSource.SourceFrameworkElement))
+					if (IsInDifferentWindows(this, forSource.SourceFrameworkElement) && Window.GetWindow(forSource.SourceFrameworkElement) != null)
 					{
 						if (!_windowEventsActive)
 							ActivateWindowEvents();
