@@ -93,9 +93,10 @@ namespace PritaTia.Behavior
             }
             else
             {
-                if (!Sources.Contains(DradeZoLayerManager.Instance.GetSource(this.SourceID)))
+                DradeZoSource newSrc = DradeZoLayerManager.Instance.GetSource(this.SourceID);
+                if (newSrc != null && !Sources.Contains(newSrc))
                 {
-                    Sources.Add(DradeZoLayerManager.Instance.GetSource(this.SourceID));
+                    Sources.Add(newSrc);
                 }
             }
         }
