@@ -37,7 +37,7 @@ namespace PritaTia.Behavior
 
         public static void SetEffectLayerSourceID(FrameworkElement obj, string value)
         {
-            if (!DradeZoLayerManager.Instance.IsSourceIDPresent(value))
+            if (!DradeZoLayerManager.Instance.IsSourceIDPresent(value) || DradeZoLayerManager.Instance._effectSources[value].Source == null || DradeZoLayerManager.Instance._effectSources[value].Source.SourceFrameworkElement == null)
             {
                 obj.SetValue(EffectLayerSourceIDProperty, value);
             }
@@ -73,6 +73,7 @@ namespace PritaTia.Behavior
                     {
                         DradeZoSource newSource = new DradeZoSource();
                         newSource.SourceFrameworkElement = senderObject;
+                        newSource.AdditionalSafetyCheckTarget = DradeZoLayerManager.GetSourceSafetyCheckTarget(senderObject);
                         DradeZoLayerManager.Instance._effectSources.Add(newSourceID, new EffectSourceAndTargets(newSource, new List<SiCManagedEffectLayer>()));
                     }
                     else
@@ -86,6 +87,10 @@ namespace PritaTia.Behavior
                         else
                         {
                             DradeZoLayerManager.Instance._effectSources[newSourceID].Source.SourceFrameworkElement = senderObject;
+                        }
+                        if (DradeZoLayerManager.GetSourceSafetyCheckTarget(senderObject) != null)
+                        {
+                            DradeZoLayerManager.Instance._effectSources[newSourceID].Source.AdditionalSafetyCheckTarget = DradeZoLayerManager.GetSourceSafetyCheckTarget(senderObject);
                         }
                         foreach (var sourceTarget in DradeZoLayerManager.Instance._effectSources[newSourceID].TargetLayers)
                         {
@@ -206,7 +211,7 @@ namespace PritaTia.Behavior
             if (senderObject != null && args.NewValue != null)
             {
                 FrameworkElement snapshotTarget = (FrameworkElement)args.NewValue;
-                if (snapshotTarget != null)
+                if (snapshotTarget != null && !string.IsNullOrEmpty(DradeZoLayerManager.GetEffectLayerSourceID(senderObject)))
                 {
                     string oldGridName = DradeZoLayerManager.GetEffectLayerSourceID(senderObject);
                     if (!DradeZoLayerManager.Instance.IsSourceIDPresent(oldGridName))
