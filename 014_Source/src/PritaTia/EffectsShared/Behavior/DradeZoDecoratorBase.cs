@@ -99,7 +99,7 @@ namespace PritaTia.Behavior
         private static void TargetElementPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs args)
         {
             DradeZoDecoratorBase sethValues = sender as DradeZoDecoratorBase;
-            if (sethValues != null && args.NewValue != null)
+            if (sethValues != null)
             {
                 FrameworkElement newTargetElement = (FrameworkElement)args.NewValue;
                 FrameworkElement oldElement = args.OldValue as FrameworkElement;
@@ -230,6 +230,7 @@ namespace PritaTia.Behavior
                                                                                     Margin.Top - _lastMargin.Top,
                                                                                     Margin.Right - _lastMargin.Right,
                                                                                     Margin.Bottom - _lastMargin.Bottom));
+                this._lastMargin = new Thickness(0.0);
             }
 
             FrameworkElement frameworkElement = visualAdded as FrameworkElement;
@@ -279,10 +280,17 @@ namespace PritaTia.Behavior
             if (this.TargetElement != null)
             {
                 this.AttachTargetElementEventHandlers(this.TargetElement);
-                this.SetCurrentValue(FrameworkElement.MarginProperty, new Thickness(Margin.Left + TargetElement.Margin.Left,
-                                                                                    Margin.Top + TargetElement.Margin.Top,
-                                                                                    Margin.Right + TargetElement.Margin.Right,
-                                                                                    Margin.Bottom + TargetElement.Margin.Bottom));
+                Thickness absorbed = this.TargetElement.Margin;
+                if (this.Child == this.TargetElement)
+                {
+                    absorbed = new Thickness(_lastMargin.Left + absorbed.Left, _lastMargin.Top + absorbed.Top,
+                                             _lastMargin.Right + absorbed.Right, _lastMargin.Bottom + absorbed.Bottom);
+                }
+                this.SetCurrentValue(FrameworkElement.MarginProperty, new Thickness(Margin.Left - _lastMargin.Left + absorbed.Left,
+                                                                                    Margin.Top - _lastMargin.Top + absorbed.Top,
+                                                                                    Margin.Right - _lastMargin.Right + absorbed.Right,
+                                                                                    Margin.Bottom - _lastMargin.Bottom + absorbed.Bottom));
+                this._lastMargin = absorbed;
                 if (this.Child == this.TargetElement)
                 {
                     this.TargetElement.SetCurrentValue(FrameworkElement.MarginProperty, new Thickness(0.0));
