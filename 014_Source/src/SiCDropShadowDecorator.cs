@@ -150,7 +150,7 @@ namespace PritaTia.Behavior
             {
                 var newValue = (Color)args.NewValue;
 
-                if (decorator.image != null)
+                if (decorator.image != null && decorator.ColorScalingFactor == 1.0)
                 {
                     decorator.image = Colorize(decorator.image, SquareColorValues(newValue), 
                         decorator.ColorScalingFactor);
@@ -188,7 +188,10 @@ namespace PritaTia.Behavior
             {
                 var newValue = (double) args.NewValue;
 
-                decorator.image = Colorize(decorator.image, SquareColorValues(decorator.Color), newValue);
+                if ((double) args.OldValue == 1.0)
+                    decorator.image = Colorize(decorator.image, SquareColorValues(decorator.Color), newValue);
+                else
+                    decorator.RefreshDecoration();
             }
         }
 
