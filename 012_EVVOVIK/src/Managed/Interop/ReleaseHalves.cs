@@ -17,4 +17,16 @@ namespace Managed.interop
     {
         unsafe void FreeNative() { if (toPtr != null) { NativeMethods.Delete(toPtr, (ulong)sizeof(global::NativeTableStruct)); toPtr = null; } }
     }
+    internal partial class CountdownDataMarshaler
+    {
+        unsafe void pjo() { if (toPtr != null) { Module1.delete(toPtr, (ulong)sizeof(global::SiSMessageGUICountdownData)); toPtr = null; } }
+    }
+    internal partial class CrystalLayerBarMarshaler
+    {
+        unsafe void pju() { if (toPtr != null) { Module1.delete(toPtr, (ulong)sizeof(global::SiSMessageGUICrystalLayerProgressBarData)); toPtr = null; } }
+    }
+    internal partial class BaseSenderInfoMarshaler
+    {
+        unsafe void pgo() { if (toPtr != null) { Module1.delete(toPtr, (ulong)sizeof(global::SiSMessageGUIBaseSenderInfo)); toPtr = null; } }
+    }
 }

@@ -57,4 +57,12 @@ public partial class SiCAPIMessageGUIEnableWindowCAMLevel2
 	}
 }
 
+public partial class SiCAPIMessageWorkflowActionStackCollectLevel2
+{
+	public unsafe void Post(VelleVan.Consts.EWorkflowMessageMapLevel2StackCollect eAction)
+	{
+		m_pMessage = SiCRTMessageBus.Build(m_pMessage, eAction);
+		Post();
+	}
+}
 }
