@@ -75,7 +75,7 @@ namespace Managed.interop
       {
         try
         {
-          pgo();
+          FreeNative();
         }
         finally
         {
@@ -84,7 +84,7 @@ namespace Managed.interop
       }
       else
       {
-        pgo();
+        FreeNative();
       }
     }
 
@@ -157,7 +157,7 @@ namespace Managed.interop
       {
         try
         {
-          pjo();
+          FreeNative();
         }
         finally
         {
@@ -166,7 +166,7 @@ namespace Managed.interop
       }
       else
       {
-        pjo();
+        FreeNative();
       }
     }
 
@@ -193,7 +193,7 @@ namespace Managed.interop
       {
         try
         {
-          pju();
+          FreeNative();
         }
         finally
         {
@@ -202,7 +202,7 @@ namespace Managed.interop
       }
       else
       {
-        pju();
+        FreeNative();
       }
     }
 

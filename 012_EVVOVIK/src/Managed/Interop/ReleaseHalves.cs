@@ -19,14 +19,14 @@ namespace Managed.interop
     }
     internal partial class CountdownDataMarshaler
     {
-        unsafe void pjo() { if (toPtr != null) { Module1.delete(toPtr, (ulong)sizeof(global::SiSMessageGUICountdownData)); toPtr = null; } }
+        unsafe void FreeNative() { if (toPtr != null) { Module1.delete(toPtr, (ulong)sizeof(global::SiSMessageGUICountdownData)); toPtr = null; } }
     }
     internal partial class CrystalLayerBarMarshaler
     {
-        unsafe void pju() { if (toPtr != null) { Module1.delete(toPtr, (ulong)sizeof(global::SiSMessageGUICrystalLayerProgressBarData)); toPtr = null; } }
+        unsafe void FreeNative() { if (toPtr != null) { Module1.delete(toPtr, (ulong)sizeof(global::SiSMessageGUICrystalLayerProgressBarData)); toPtr = null; } }
     }
     internal partial class BaseSenderInfoMarshaler
     {
-        unsafe void pgo() { if (toPtr != null) { Module1.delete(toPtr, (ulong)sizeof(global::SiSMessageGUIBaseSenderInfo)); toPtr = null; } }
+        unsafe void FreeNative() { if (toPtr != null) { Module1.delete(toPtr, (ulong)sizeof(global::SiSMessageGUIBaseSenderInfo)); toPtr = null; } }
     }
 }

@@ -65,7 +65,7 @@ namespace Managed.interop
 			{
 				try
 				{
-					qmp();
+					FreeNative();
 				}
 				finally
 				{
@@ -74,7 +74,7 @@ namespace Managed.interop
 			}
 			else
 			{
-				qmp();
+				FreeNative();
 			}
 		}
 
@@ -148,7 +148,7 @@ namespace Managed.interop
 			{
 				try
 				{
-					qmt();
+					FreeNative();
 				}
 				finally
 				{
@@ -157,7 +157,7 @@ namespace Managed.interop
 			}
 			else
 			{
-				qmt();
+				FreeNative();
 			}
 		}
 
@@ -184,7 +184,7 @@ namespace Managed.interop
 			{
 				try
 				{
-					qmv();
+					FreeNative();
 				}
 				finally
 				{
@@ -193,7 +193,7 @@ namespace Managed.interop
 			}
 			else
 			{
-				qmv();
+				FreeNative();
 			}
 		}
 
@@ -220,7 +220,7 @@ namespace Managed.interop
 			{
 				try
 				{
-					qmx();
+					FreeNative();
 				}
 				finally
 				{
@@ -229,7 +229,7 @@ namespace Managed.interop
 			}
 			else
 			{
-				qmx();
+				FreeNative();
 			}
 		}
 
@@ -256,7 +256,7 @@ namespace Managed.interop
 			{
 				try
 				{
-					qmz();
+					FreeNative();
 				}
 				finally
 				{
@@ -265,7 +265,7 @@ namespace Managed.interop
 			}
 			else
 			{
-				qmz();
+				FreeNative();
 			}
 		}
 
@@ -292,7 +292,7 @@ namespace Managed.interop
 			{
 				try
 				{
-					qnb();
+					FreeNative();
 				}
 				finally
 				{
@@ -301,7 +301,7 @@ namespace Managed.interop
 			}
 			else
 			{
-				qnb();
+				FreeNative();
 			}
 		}
 
@@ -375,7 +375,7 @@ namespace Managed.interop
 			{
 				try
 				{
-					qnf();
+					FreeNative();
 				}
 				finally
 				{
@@ -384,7 +384,7 @@ namespace Managed.interop
 			}
 			else
 			{
-				qnf();
+				FreeNative();
 			}
 		}
 
@@ -458,7 +458,7 @@ namespace Managed.interop
 			{
 				try
 				{
-					qnj();
+					FreeNative();
 				}
 				finally
 				{
@@ -467,7 +467,7 @@ namespace Managed.interop
 			}
 			else
 			{
-				qnj();
+				FreeNative();
 			}
 		}
 
@@ -541,7 +541,7 @@ namespace Managed.interop
 			{
 				try
 				{
-					qnn();
+					FreeNative();
 				}
 				finally
 				{
@@ -550,7 +550,7 @@ namespace Managed.interop
 			}
 			else
 			{
-				qnn();
+				FreeNative();
 			}
 		}
 
@@ -624,7 +624,7 @@ namespace Managed.interop
 			{
 				try
 				{
-					qnr();
+					FreeNative();
 				}
 				finally
 				{
@@ -633,7 +633,7 @@ namespace Managed.interop
 			}
 			else
 			{
-				qnr();
+				FreeNative();
 			}
 		}
 
@@ -707,7 +707,7 @@ namespace Managed.interop
 			{
 				try
 				{
-					qnv();
+					FreeNative();
 				}
 				finally
 				{
@@ -716,7 +716,7 @@ namespace Managed.interop
 			}
 			else
 			{
-				qnv();
+				FreeNative();
 			}
 		}
 
@@ -790,7 +790,7 @@ namespace Managed.interop
 			{
 				try
 				{
-					qnz();
+					FreeNative();
 				}
 				finally
 				{
@@ -799,7 +799,7 @@ namespace Managed.interop
 			}
 			else
 			{
-				qnz();
+				FreeNative();
 			}
 		}
 
@@ -919,7 +919,7 @@ namespace Managed.interop
 			{
 				try
 				{
-					qti();
+					FreeNative();
 				}
 				finally
 				{
@@ -928,7 +928,7 @@ namespace Managed.interop
 			}
 			else
 			{
-				qti();
+				FreeNative();
 			}
 		}
 
@@ -1049,7 +1049,7 @@ namespace Managed.interop
 			{
 				try
 				{
-					qts();
+					FreeNative();
 				}
 				finally
 				{
@@ -1058,7 +1058,7 @@ namespace Managed.interop
 			}
 			else
 			{
-				qts();
+				FreeNative();
 			}
 		}
 
@@ -1225,7 +1225,7 @@ namespace Managed.interop
 			{
 				try
 				{
-					qua();
+					FreeNative();
 				}
 				finally
 				{
@@ -1234,7 +1234,7 @@ namespace Managed.interop
 			}
 			else
 			{
-				qua();
+				FreeNative();
 			}
 		}
 
