@@ -167,7 +167,7 @@ namespace ElleTorPortalController
                         PortalStepMenuItem.SelectedCommand = proxy;
                         StepMenuProxy.Items.Add(PortalStepMenuItem);
 
-                        if ((int)type == 1072)
+                        if (type == SiEPortalStepMenuItemFunction.StepMenuPlaceholder1)
                         {
                             if (ClearSearchText != null)
                             {
@@ -247,7 +247,7 @@ namespace ElleTorPortalController
                                 item.CancelCommand = confirmcancel;
                             }
                         }
-                        if ((int)type == 1072)
+                        if (type == SiEPortalStepMenuItemFunction.StepMenuPlaceholder1)
                         {
                             if (ClearSearchText != null)
                             {
