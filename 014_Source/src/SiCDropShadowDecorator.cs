@@ -87,8 +87,6 @@ namespace PritaTia.Behavior
             var decorator = sender as SiCDropShadowDecorator;
             if (decorator != null && args.NewValue != null)
             {
-                var newValue = (double)args.NewValue;
-
                 decorator.RefreshPosition();
             }
         }
@@ -118,8 +116,6 @@ namespace PritaTia.Behavior
             var decorator = sender as SiCDropShadowDecorator;
             if (decorator != null && args.NewValue != null)
             {
-                var newValue = (double)args.NewValue;
-
                 decorator.RefreshPosition();
             }
         }

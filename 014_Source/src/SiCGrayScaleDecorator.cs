@@ -30,8 +30,6 @@ namespace PritaTia.Behavior
 
             if (senderEffect != null && args.NewValue != null)
             {
-                double newValue = (double)args.NewValue;
-
                 senderEffect.IsDecorationDirty = true;
                 senderEffect.RefreshDecoration();
             }
