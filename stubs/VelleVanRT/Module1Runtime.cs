@@ -1,11 +1,11 @@
 // Stand-in for the C++/CLI module's runtime support that source/Module1.cs calls: the CRT's managed start-up
-// and exit state (<CrtImplementationDetails>: namespace b), the atexit/exit callback tables, malloc, the
+// and exit state (<CrtImplementationDetails>, here the namespace CrtImplementationDetails), the atexit/exit callback tables, malloc, the
 // GCHandle slots of LanguageSupport, DefWindowProcW of the window host, and lstrlenA (SiCEncoding).
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
-namespace b
+namespace CrtImplementationDetails
 {
     internal enum Progress { Unknown, Started, Finished }
 
@@ -55,7 +55,7 @@ internal partial class Module1
     internal static __scrt_native_startup_state __scrt_current_native_startup_state;
     internal static bool hgt, hgv, hgy, hgz, hhb;
     internal static int hgo, hgw, hgx;
-    internal static b.Progress hgq, hgs, hha, hhc;
+    internal static CrtImplementationDetails.Progress hgq, hgs, hha, hhc;
 
     private static readonly List<IntPtr> exitTable = new List<IntPtr>();
 
@@ -89,10 +89,10 @@ internal partial class Module1
 
     internal static bool nnn() => __scrt_current_native_startup_state != __scrt_native_startup_state.uninitialized;
 
-    internal static void nnq() { hgz = true; hgq = b.Progress.Finished; }
+    internal static void nnq() { hgz = true; hgq = CrtImplementationDetails.Progress.Finished; }
 
     // LanguageSupport::Initialize: default domain, unload events, the native part marked loaded.
-    internal static unsafe void noe(b.LanguageSupport* d)
+    internal static unsafe void noe(CrtImplementationDetails.LanguageSupport* d)
     {
         InitializeDefaultAppDomain(d);
         RegisterUnloadEvents(d);

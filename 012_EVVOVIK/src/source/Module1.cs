@@ -1365,25 +1365,25 @@ internal partial class Module1
 
     internal static void ThrowNestedLoadFailure(Exception innerException, Exception nestedException)
     {
-        throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+        throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
     }
 
 
     internal static void ThrowModuleLoadFailure(string errorMessage)
     {
-        throw new b.ModuleLoadException(errorMessage);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
     }
 
 
     internal static void ThrowModuleLoadFailureWithInner(string errorMessage, Exception innerException)
     {
-        throw new b.ModuleLoadException(errorMessage, innerException);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
     }
 
 
     internal static void AddUninitializeHandler(EventHandler handler)
     {
-        b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
 
 
@@ -1449,30 +1449,30 @@ internal partial class Module1
 
     internal static void ResetProgressHa()
     {
-        hha = b.Progress.Unknown;
+        hha = CrtImplementationDetails.Progress.Unknown;
     }
 
 
     internal static void ResetProgressGq()
     {
-        hgq = b.Progress.Unknown;
+        hgq = CrtImplementationDetails.Progress.Unknown;
     }
 
 
     internal static void ResetProgressHc()
     {
-        hhc = b.Progress.Unknown;
+        hhc = CrtImplementationDetails.Progress.Unknown;
     }
 
 
     internal static void ResetProgressGs()
     {
-        hgs = b.Progress.Unknown;
+        hgs = CrtImplementationDetails.Progress.Unknown;
     }
 
 
     [SecuritySafeCritical]
-    internal unsafe static void InitializeDefaultAppDomain(b.LanguageSupport* d)
+    internal unsafe static void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* d)
     {
         SetHandleTarget((HandleSlot*)d, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         nnq();
@@ -1481,7 +1481,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal unsafe static void RegisterUnloadEvents(b.LanguageSupport* d)
+    internal unsafe static void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport* d)
     {
         SetHandleTarget((HandleSlot*)d, "The C++ module failed to load during registration for the unload events.\n");
         AddUninitializeHandler(new EventHandler(OnUnloadEvent));
@@ -1531,7 +1531,7 @@ internal partial class Module1
     [SecurityCritical]
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal unsafe static void CleanupAfterFailure(b.LanguageSupport* d, Exception innerException)
+    internal unsafe static void CleanupAfterFailure(CrtImplementationDetails.LanguageSupport* d, Exception innerException)
     {
         try
         {
@@ -1554,7 +1554,7 @@ internal partial class Module1
 
 
     [SecurityCritical]
-    internal unsafe static b.LanguageSupport* InvokeNoq(b.LanguageSupport* d)
+    internal unsafe static CrtImplementationDetails.LanguageSupport* InvokeNoq(CrtImplementationDetails.LanguageSupport* d)
     {
         AllocHandle((HandleSlot*)d);
         return d;
@@ -1562,7 +1562,7 @@ internal partial class Module1
 
 
     [SecurityCritical]
-    internal unsafe static void InvokeNop(b.LanguageSupport* d)
+    internal unsafe static void InvokeNop(CrtImplementationDetails.LanguageSupport* d)
     {
         FreeHandle((HandleSlot*)d);
     }
@@ -1571,7 +1571,7 @@ internal partial class Module1
     [SecurityCritical]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
-    internal unsafe static void LoadNativeModuleSafely(b.LanguageSupport* d)
+    internal unsafe static void LoadNativeModuleSafely(CrtImplementationDetails.LanguageSupport* d)
     {
         bool flag = false;
         RuntimeHelpers.PrepareConstrainedRegions();

@@ -8,7 +8,7 @@ internal partial class Module1
     [ModuleInitializer]
     internal static unsafe void ModuleConstructor()
     {
-        b.LanguageSupport languageSupport;
+        CrtImplementationDetails.LanguageSupport languageSupport;
         try
         {
             LoadNativeModuleSafely(InvokeNoq(&languageSupport));

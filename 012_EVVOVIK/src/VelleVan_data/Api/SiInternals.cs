@@ -334,7 +334,7 @@ internal struct tagWNDCLASSEXW
   private long m_opaque;
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
   [StructLayout(LayoutKind.Sequential, Size = 8)]
   [NativeCppClass]
