@@ -1,6 +1,6 @@
 // Stand-in for the C++/CLI module's runtime support that source/Module1.cs calls: the CRT's managed start-up
-// and exit state (<CrtImplementationDetails>, here the namespace CrtImplementationDetails), the atexit/exit callback tables, malloc, the
-// GCHandle slots of LanguageSupport, DefWindowProcW of the window host, and lstrlenA (SiCEncoding).
+// and exit state (namespace CrtImplementationDetails), the atexit/exit callback tables, malloc, the GCHandle
+// slots of LanguageSupport, DefWindowProcW of the window host, and lstrlenA (SiCEncoding).
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
