@@ -201,6 +201,15 @@ namespace Program.Tests.Portal
             Assert.AreEqual("A-17", controller.OrderNumber);
         }
 
+        [Test]
+        public void AssemblyManagerInstance_WithoutAFolder_FindsNoAssembly()
+        {
+            var manager = typeof(SiCPortalController).Assembly.GetType("ElleTorPortalController.SiCPortalAssemblyManager");
+            var instance = manager.GetProperty("Instance").GetValue(null);
+            var load = manager.GetMethod("LoadAssembly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Assert.AreEqual("ErrorFileNotFound", load.Invoke(instance, null).ToString());
+        }
+
         [TestCase(Modus.ePCM_None, SiEPortalClientType.InLabReceiveOrder)]
         [TestCase(Modus.ePCM_CreateOrder, SiEPortalClientType.CerecConnectOrder)]
         [TestCase(Modus.ePCM_ReceiveOrder, SiEPortalClientType.InLab)]

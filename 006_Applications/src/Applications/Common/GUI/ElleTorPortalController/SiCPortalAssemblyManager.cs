@@ -53,6 +53,12 @@ namespace ElleTorPortalController
 			{
 				this.assemblyFileName = assemblyFileName;
 
+				// the instance without a portal folder has no folder to prepare and finds no assembly
+				if(connectPortalFolder == string.Empty)
+				{
+					return;
+				}
+
 				if(!Directory.Exists(connectPortalFolder))
 				{
 					Directory.CreateDirectory(connectPortalFolder);
