@@ -210,6 +210,17 @@ namespace Program.Tests.Portal
             Assert.AreEqual("ErrorFileNotFound", load.Invoke(instance, null).ToString());
         }
 
+        [Test]
+        public void ClientDelegates_AreBoundAndRemovedAgain()
+        {
+            var client = new System.Text.StringBuilder("x");
+            Delegate bound = null;
+            NewController().AddPortalClientDelegate("Clear", ref bound, typeof(Func<System.Text.StringBuilder>), client);
+            Assert.IsNotNull(bound);
+            NewController().RemovePortalClientDelegate("Clear", ref bound, typeof(Func<System.Text.StringBuilder>), client);
+            Assert.IsNull(bound);
+        }
+
         [TestCase(Modus.ePCM_None, SiEPortalClientType.InLabReceiveOrder)]
         [TestCase(Modus.ePCM_CreateOrder, SiEPortalClientType.CerecConnectOrder)]
         [TestCase(Modus.ePCM_ReceiveOrder, SiEPortalClientType.InLab)]

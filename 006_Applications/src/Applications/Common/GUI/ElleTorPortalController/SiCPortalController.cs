@@ -929,7 +929,7 @@ namespace ElleTorPortalController
         /// <param name="delegateToRemove">delegate variable that has the assigned method</param>
         /// <param name="delegateType">type of the delegate itself</param>
         /// <param name="portalClient">the client the delegate should be removed from</param>
-        public void RemovePortalClientDelegate(string methodName, Delegate delegateToRemove, Type delegateType, object portalClient)
+        public void RemovePortalClientDelegate(string methodName, ref Delegate delegateToRemove, Type delegateType, object portalClient)
         {
             if (portalClient != null)
             {
@@ -937,7 +937,7 @@ namespace ElleTorPortalController
                 if (hubMethod != null)
                 {
                     var existingDelegate = Delegate.CreateDelegate(delegateType, portalClient, hubMethod);
-                    Delegate.RemoveAll(existingDelegate, delegateToRemove);
+                    delegateToRemove = Delegate.RemoveAll(delegateToRemove, existingDelegate);
                 }
             }
         }
