@@ -214,10 +214,11 @@ namespace Program.Tests.Portal
         public void ClientDelegates_AreBoundAndRemovedAgain()
         {
             var client = new System.Text.StringBuilder("x");
+            var controller = NewController();
             Delegate bound = null;
-            NewController().AddPortalClientDelegate("Clear", ref bound, typeof(Func<System.Text.StringBuilder>), client);
+            controller.AddPortalClientDelegate("Clear", ref bound, typeof(Func<System.Text.StringBuilder>), client);
             Assert.IsNotNull(bound);
-            NewController().RemovePortalClientDelegate("Clear", ref bound, typeof(Func<System.Text.StringBuilder>), client);
+            controller.RemovePortalClientDelegate("Clear", ref bound, typeof(Func<System.Text.StringBuilder>), client);
             Assert.IsNull(bound);
         }
 
